@@ -695,6 +695,18 @@ namespace EVDARIA.CuttingToolsSDK
 			else return true;
 		}
 
+		/// <summary>
+		/// Pins the profile and camera data for the duration of the native calculation.
+		/// </summary>
+		public static unsafe int Calculate(Int16[] nData, Int16[] nCamData, int nSizeX, int nSizeY, double dScaleX, double dScaleY, double dScaleZ)
+		{
+			fixed (Int16* pnData = nData)
+			fixed (Int16* pnCamData = nCamData)
+			{
+				return CalculateTmp(pnData, pnCamData, nSizeX, nSizeY, dScaleX, dScaleY, dScaleZ);
+			}
+		}
+
         /// <summary>
         /// Reads the zero-terminated name returned by the library for nIndex. Each byte becomes one
         /// char, so bytes above 127 map directly to U+0080..U+00FF and multi-byte text is not

@@ -67,16 +67,16 @@ namespace EVDARIA.MikroCADSDK
                 nCurrIndex += sizeof(uint);
                 // Out-of-range projector driver values from the native layer fall back to Common,
                 // so the cast below always yields a defined member.
-                if (dwTemp <= (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.None) dwTemp = (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Common;
-                if (dwTemp >= (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Last) dwTemp = (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Common;
+                if (dwTemp <= (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.None) dwTemp = (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Alligator;
+                if (dwTemp >= (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Last) dwTemp = (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Alligator;
                 m_ProjectorDriverTypeID = (EVDARIA.MikroCADSDK.ProjectorDriverTypeID)dwTemp;
 
                 dwTemp = BitConverter.ToUInt32(abyBuffer, nCurrIndex);
                 nCurrIndex += sizeof(uint);
                 // Values at or below None map to PtGrey, values at or beyond Last map to
                 // ProPhotoRetro.
-                if (dwTemp <= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.None) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.PtGrey;
-                if (dwTemp >= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Last) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.ProPhotoRetro;
+                if (dwTemp <= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.None) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Pylon1394;
+                if (dwTemp >= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Last) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Vimba;
                 m_CameraDriverTypeID = (EVDARIA.MikroCADSDK.CameraDriverTypeID)dwTemp;
 
                 bool bIDTerminated = false;

@@ -282,7 +282,7 @@ namespace EVDARIA.MikroCADSDK
                 nIndex += sizeof(UInt32);
                 // Unknown sensor types become MikroCAD1; the same clamp is used on write, so both
                 // sides agree.
-                if (dwTemp < (uint)EVDARIA.MikroCADSDK.SensorTypeID.MikroCAD1 || dwTemp >= (uint)EVDARIA.MikroCADSDK.SensorTypeID.Last) dwTemp = (UInt32)EVDARIA.MikroCADSDK.SensorTypeID.MikroCAD1;
+                if (dwTemp < (uint)EVDARIA.MikroCADSDK.SensorTypeID.DSP || dwTemp >= (uint)EVDARIA.MikroCADSDK.SensorTypeID.Last) dwTemp = (UInt32)EVDARIA.MikroCADSDK.SensorTypeID.DSP;
                 m_SensorTypeID = (EVDARIA.MikroCADSDK.SensorTypeID)dwTemp;
 
                 m_dwSensorNo = (UInt32)BitConverter.ToUInt32(byBuffer, nIndex);
@@ -291,7 +291,7 @@ namespace EVDARIA.MikroCADSDK
                 dwTemp = BitConverter.ToUInt32(byBuffer, nIndex);
                 nIndex += sizeof(UInt32);
                 // A mode of None or out of range is stored and read as Manual.
-                if (dwTemp == (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.None || dwTemp >= (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.Last) dwTemp = (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.Manual;
+                if (dwTemp == (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.None || dwTemp >= (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.Last) dwTemp = (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.Simple;
                 m_CalibrationMode = (EVDARIA.MikroCADSDK.CalibrationMode)dwTemp;
 
                 m_dwCalibState = BitConverter.ToUInt32(byBuffer, nIndex);
@@ -312,16 +312,16 @@ namespace EVDARIA.MikroCADSDK
                 m_stSoftwareVersion = StringFromBuffer(byBuffer, (int)m_cnSoftwareVersionLen, ref nIndex);
                 dwTemp = BitConverter.ToUInt32(byBuffer, nIndex);
                 nIndex += sizeof(uint);
-                if (dwTemp <= (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.None) dwTemp = (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Common;
-                if (dwTemp >= (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Last) dwTemp = (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Common;
+                if (dwTemp <= (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.None) dwTemp = (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Alligator;
+                if (dwTemp >= (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Last) dwTemp = (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Alligator;
                 m_ProjectorDriverTypeID = (EVDARIA.MikroCADSDK.ProjectorDriverTypeID)dwTemp;
 
                 dwTemp = BitConverter.ToUInt32(byBuffer, nIndex);
                 nIndex += sizeof(uint);
                 // Camera driver clamping matches CBasisConfiguration: low values become PtGrey,
                 // high values ProPhotoRetro.
-                if (dwTemp <= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.None) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.PtGrey;
-                if (dwTemp >= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Last) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.ProPhotoRetro;
+                if (dwTemp <= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.None) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Pylon1394;
+                if (dwTemp >= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Last) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Vimba;
                 m_CameraDriverTypeID = (EVDARIA.MikroCADSDK.CameraDriverTypeID)dwTemp;
 
                 m_stProjectorID = StringFromBuffer(byBuffer, (int)m_cnIDLen, ref nIndex);
@@ -356,7 +356,7 @@ namespace EVDARIA.MikroCADSDK
                 nIndex += sizeof(uint);
 
                 UInt32 dwTemp = (UInt32)m_SensorTypeID;
-                if (dwTemp < (UInt32)EVDARIA.MikroCADSDK.SensorTypeID.MikroCAD1 || dwTemp >= (uint)EVDARIA.MikroCADSDK.SensorTypeID.Last) dwTemp = (UInt32)EVDARIA.MikroCADSDK.SensorTypeID.MikroCAD1;
+                if (dwTemp < (UInt32)EVDARIA.MikroCADSDK.SensorTypeID.DSP || dwTemp >= (uint)EVDARIA.MikroCADSDK.SensorTypeID.Last) dwTemp = (UInt32)EVDARIA.MikroCADSDK.SensorTypeID.DSP;
                 abyValue = BitConverter.GetBytes(dwTemp);
                 abyValue.CopyTo(byBuffer, nIndex);
                 nIndex += sizeof(uint);
@@ -367,7 +367,7 @@ namespace EVDARIA.MikroCADSDK
 
                 //Kalibriersatz-Modus, Status
                 dwTemp = (UInt32)m_CalibrationMode;
-                if (dwTemp == (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.None || dwTemp >= (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.Last) dwTemp = (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.Manual;
+                if (dwTemp == (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.None || dwTemp >= (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.Last) dwTemp = (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.Simple;
                 abyValue = BitConverter.GetBytes(dwTemp);
                 abyValue.CopyTo(byBuffer, nIndex);
                 nIndex += sizeof(uint);

@@ -623,7 +623,7 @@ namespace EVDARIA.MikroCADSDK
                 // Null is also returned when parsing fails or the event type is NONE. Callers
                 // cannot tell "no event" from "unreadable event", but they never receive a NONE
                 // event.
-                return (se.FromBuffer() == true) && (se.m_EventType != SensorEventType.NONE) ? se : null;
+                return (se.FromBuffer() == true) && (se.m_EventType != SensorEventType.None) ? se : null;
             }
             catch
             {

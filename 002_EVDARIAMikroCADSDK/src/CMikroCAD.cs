@@ -971,6 +971,25 @@ namespace EVDARIA.MikroCADSDK
 				return (CMeasurementImport.SensorConfigurationWriteFileHeaderData(pData));
 			}
 		}
+		/// <summary>
+		/// Counterpart of SensorConfigurationWriteFileHeaderData: the header last read by
+		/// SensorConfigurationReadFileHeader is copied into Header; -165 when it can't be parsed.
+		/// </summary>
+		unsafe public int SensorConfigurationReadFileHeaderData(CConfigurationHeader Header) {
+			if (Header == null) {
+				return (int)ErrorCodes.ERRMDL_UNDEFINEDOBJECT;
+			}
+			byte[] byData = new byte[CConfigurationHeader.dwDataSize];
+			int nRet;
+			fixed (byte* pData = &byData[0]) {
+				nRet = CMeasurementImport.SensorConfigurationReadFileHeaderData(pData);
+			}
+			if (nRet != (int)ErrorCodes.ERRMDL_NOERROR) {
+				return nRet;
+			}
+			int dwDataOffset = 0;
+			return Header.FromBuffer(byData, ref dwDataOffset) ? nRet : (-165);
+		}
 		public bool SensorConfigurationSettingsRequired() {
 			return (CMeasurementImport.SensorConfigurationSettingsRequired());
 		}

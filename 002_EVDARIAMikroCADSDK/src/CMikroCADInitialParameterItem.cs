@@ -161,15 +161,16 @@ namespace EVDARIA.MikroCADSDK
 
                 // Group 
                 m_stGroup = "";
-                // All 255 bytes are taken as chars, including the zero padding. A group written as
-                // "Cam" comes back as "Cam" followed by 252 '\0' chars, not as "Cam".
+                // All 255 bytes are consumed; the zero padding is cut off again.
                 for (int i = 0; i < m_nGroupStrLen; i++)
                     m_stGroup += (char)byBuffer[nIndex++];
+                m_stGroup = m_stGroup.TrimEnd('\0');
 
                 // Key
                 m_stKey = "";
                 for (int j = 0; j < m_nKeyStrLen; j++)
                     m_stKey += (char)byBuffer[nIndex++];
+                m_stKey = m_stKey.TrimEnd('\0');
 
                 // Enabled
                 bool bEnabled = (byBuffer[nIndex++] != 0);
@@ -284,7 +285,7 @@ namespace EVDARIA.MikroCADSDK
                                 bool bEnd = false;
                                 // The ID stops growing at the first zero byte, but all 255 bytes
                                 // are still consumed so the next field starts at the right offset.
-                                // Unlike group and key, no padding zeros end up in the string.
+                                // As with group and key, no padding zeros end up in the string.
                                 for (int j = 0; j < 255; j++)
                                 {
                                     if (byBuffer[nIndex] == 0)
@@ -358,9 +359,9 @@ namespace EVDARIA.MikroCADSDK
                             CMikroCADInitialParameterValueTypeTexture VValue = (CMikroCADInitialParameterValueTypeTexture)Value;
                             uint dwMode = BitConverter.ToUInt32(byBuffer, nIndex);
                             nIndex += 4;
-                            // Only a mode word of 1 maps to SequentialSlow. Every other value,
-                            // including unknown ones, becomes Parallel.
-                            VValue.m_TextureMode = (dwMode == 1) ? TextureMode.SequentialSlow : TextureMode.Parallel;
+                            // Only a mode word of 1 maps to ProjectColor. Every other value,
+                            // including unknown ones, becomes ProjectGray.
+                            VValue.m_TextureMode = (dwMode == 1) ? TextureMode.ProjectColor : TextureMode.ProjectGray;
 
                             VValue.m_dwWaitingTime = BitConverter.ToUInt32(byBuffer, nIndex);
                             nIndex += 4;
@@ -486,7 +487,7 @@ namespace EVDARIA.MikroCADSDK
                             if (VValue.m_stValue != "")
                             {
                                 for (i = 0; i < VValue.m_stValue.Length; i++)
-                                    byBuffer[nIndex++] += (byte)VValue.m_stValue[i];
+                                    byBuffer[nIndex++] = (byte)VValue.m_stValue[i];
                             }
                             break;
                         }

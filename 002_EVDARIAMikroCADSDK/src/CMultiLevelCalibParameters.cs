@@ -169,7 +169,7 @@ namespace EVDARIA.MikroCADSDK
                 uint dwFilterDirection = (uint)BitConverter.ToUInt32(byBuffer, nCurrIndex); nCurrIndex += sizeof(UInt32);
                 // Unlike the other enums here, this clamps to Last itself, so Last can end up
                 // stored in the field.
-                if (dwFilterDirection > (uint)FilterDirection.Last) dwFilterDirection = (uint)FilterDirection.Last;
+                if (dwFilterDirection > (uint)FilterDirection.XY) dwFilterDirection = (uint)FilterDirection.XY;
                 m_FilterDirection = (FilterDirection)dwFilterDirection;
                 m_dwNumRepetition = (uint)BitConverter.ToUInt32(byBuffer, nCurrIndex); nCurrIndex += sizeof(UInt32);
                 // A repetition count of zero is raised to 1, so at least one filter pass is always
