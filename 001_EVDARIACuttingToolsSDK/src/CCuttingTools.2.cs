@@ -521,7 +521,7 @@ namespace EVDARIA.CuttingToolsSDK
         //Contour
         ContourAbsAngle0                    = 101,  //!< [di] [Contour] Abs angle at middle of upper flank of edge (rad)
         ContourAbsAngle0Min                 = 102,  //!< [di] [Contour] Minimum value  (rad)
-        ContourAbsAngle0Max                 = 102,  //!< [di] [Contour] Maximum value (rad)
+        ContourAbsAngle0Max                 = 103,  //!< [di] [Contour] Maximum value (rad)
         ContourAbsAngle0StdDev              = 104,  //!< [di] [Contour] Standard deviation
       
         ContourAbsAngle1                    = 105,  //!< [di] [Contour] Abs angle at middle of flank of edge (rad)

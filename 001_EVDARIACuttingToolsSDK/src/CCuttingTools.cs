@@ -499,11 +499,20 @@ namespace EVDARIA.CuttingToolsSDK
             }
             // If the native copy fails, the partly filled buffer is discarded and null is
             // returned. Callers never see incomplete table data.
-            if (!CCuttingToolsImport.RadiusCorrTableCopyFromBuffer(byBuffer))
+            if (!CCuttingToolsImport.RadiusCorrTableCopyToBuffer(byBuffer))
             {
                 return null;
             }
             return byBuffer;
+        }
+
+        /// <summary>
+        /// Loads the radius correction table from a buffer filled by RadiusCorrTableCopyToBuffer.
+        /// </summary>
+        /// <returns>false if failed.</returns>
+        public bool RadiusCorrTableCopyFromBuffer(byte[] byBuffer)
+        {
+            return CCuttingToolsImport.RadiusCorrTableCopyFromBuffer(byBuffer);
         }
 
         /// <summary>
