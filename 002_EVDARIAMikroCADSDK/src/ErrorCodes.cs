@@ -10,6 +10,11 @@ namespace EVDARIA.MikroCADSDK
         ERRMDL_UNDEFINEDOBJECT = MikroCADErrorCode.Pointer
     }
 
+    public enum ResultID
+    {
+        Ok = MikroCADErrorCode.None
+    }
+
     public enum Result
     {
         OK = MikroCADErrorCode.None,

@@ -222,6 +222,10 @@ public enum MikroCADErrorCode
     InvalidVersion = -4,
     InvalidFileFormat = -5,
     FileSaveError = -6,
+    m_cInternalError = -7,
+    MikroCADErrorCommonInternal = -8,
+    GuiException = -9,
+    NoSuccess = -10,
 
     // Sensor
     SensorLibrary = -11,
@@ -254,6 +258,9 @@ public enum MikroCADErrorCode
     InvalidSensorType = -174,
     InvalidParameterType = -175,
     ReadTextureImg = -176,
+    MIKROCAD_PARAMETER_INVALID = -177,
+    InvalidParameter = -178,
+    ILLEGAL_VALUE = -179,
     WrongMeasMode = -181,
 
     MeasParamSet = -201,
@@ -282,6 +289,7 @@ public enum MikroCADErrorCode
     SequenceTiming = -1022,
     SequenceNoImage = -1023,
     SequenceTexture = -1024,
+    Error_FirstSeqStepError = -1025,
 
     NumBufferItems = -1101,
     NotEnoughValidData = -1201,     // Not enough valid points
@@ -338,7 +346,11 @@ public enum MikroCADErrorCode
     ConfigWriteData = -9030,
     ConfigWrongSensorType = -9031,
     ConfigReadHeaderData = -9032,
-    ConfigWriteHeaderData = -9033
+    ConfigWriteHeaderData = -9033,
+
+    // Not an error: a status of the initial parameter panels (positive, so no error code shares
+    // its ST_ERROR_ string)
+    NoError_InitParamCtrl_InitDLL = 9000
 };
 
 /// <summary>
@@ -389,6 +401,7 @@ public enum MikroCADInitialParameterID
     CameraTransmissionDelay = 4063,
     CameraBandwidthReserve = 4064,
     CameranBandwidthAccumulation = 4065,
+    CameraAcceptDelay = 4066,
     ProjectorTriggerMode = 5001,
     ProjectorTriggerPolarity = 5002,
     ProjectorTriggerEdge = 5003,

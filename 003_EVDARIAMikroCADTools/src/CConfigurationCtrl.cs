@@ -71,7 +71,7 @@ namespace EVDARIA.MikroCADTools
             m_LanguageAdmin = CLanguageAdmin.SetLanguage(Language);
             InitializeComponent();
             m_stScannerNumber = "";
-            m_TypeID = SensorTypeID.Unknown;
+            m_TypeID = SensorTypeID.None;
             m_SDK = SDK;
             m_stConfigDirectoryName = Path.GetDirectoryName(Application.ExecutablePath) + "\\Config\\";
             CConfigurationCtrlSettings Settings = new CConfigurationCtrlSettings();
@@ -134,7 +134,7 @@ namespace EVDARIA.MikroCADTools
             // UnknownAlligator_Vimba counts as valid. Adding a member inside or outside that span
             // changes which types are accepted, and the switch below gives a label only for four
             // of them.
-            if ((m_TypeID < SensorTypeID.UnknownDSP) || (m_TypeID > SensorTypeID.UnknownAlligator_Vimba))
+            if ((m_TypeID < SensorTypeID.DSP) || (m_TypeID > SensorTypeID.AlligatorVimba))
             {
                 if ((m_Message != null) && (m_LanguageAdmin != null))
                 {
@@ -163,16 +163,16 @@ namespace EVDARIA.MikroCADTools
             {
                 switch (m_TypeID)
                 {
-                    case SensorTypeID.UnknownDSP:
+                    case SensorTypeID.DSP:
                         stType = m_LanguageAdmin.GetString("ST_SCANNER_TYPE_DSP");
                         break;
-                    case SensorTypeID.UnknownAlligator_Pylon_FW:
+                    case SensorTypeID.AlligatorPylon1394:
                         stType = m_LanguageAdmin.GetString("ST_SCANNER_TYPE_ALLIGATOR_PYLON_1394");
                         break;
-                    case SensorTypeID.UnknownAlligator_Pylon_GE:
+                    case SensorTypeID.AlligatorPylonGigE:
                         stType = m_LanguageAdmin.GetString("ST_SCANNER_TYPE_ALLIGATOR_PYLON_GIGE");
                         break;
-                    case SensorTypeID.UnknownAlligator_Vimba:
+                    case SensorTypeID.AlligatorVimba:
                         stType = m_LanguageAdmin.GetString("ST_SCANNER_TYPE_ALLIGATOR_VIMBA");
                         break;
                 }
@@ -346,16 +346,16 @@ namespace EVDARIA.MikroCADTools
             {
                 switch (TypeID)
                 {
-                    case SensorTypeID.UnknownDSP:
+                    case SensorTypeID.DSP:
                         stType = m_LanguageAdmin.GetString("ST_SCANNER_TYPE_DSP");
                         break;
-                    case SensorTypeID.UnknownAlligator_Pylon_FW:
+                    case SensorTypeID.AlligatorPylon1394:
                         stType = m_LanguageAdmin.GetString("ST_SCANNER_TYPE_ALLIGATOR_PYLON_1394");
                         break;
-                    case SensorTypeID.UnknownAlligator_Pylon_GE:
+                    case SensorTypeID.AlligatorPylonGigE:
                         stType = m_LanguageAdmin.GetString("ST_SCANNER_TYPE_ALLIGATOR_PYLON_GIGE");
                         break;
-                    case SensorTypeID.UnknownAlligator_Vimba:
+                    case SensorTypeID.AlligatorVimba:
                         stType = m_LanguageAdmin.GetString("ST_SCANNER_TYPE_ALLIGATOR_VIMBA");
                         break;
                 }
@@ -403,7 +403,7 @@ namespace EVDARIA.MikroCADTools
                     }
                     return false;
                 }
-                if (m_SDK.SensorConfigurationReadFromSensor(ConfigDataTransferMode.MeasProg) != (int)ResultID.Ok)
+                if (m_SDK.SensorConfigurationReadFromSensor(ConfigDataTransferMode.MeasProgramSet) != (int)ResultID.Ok)
                 {
                     if ((m_Message != null) && (m_LanguageAdmin != null))
                     {
@@ -451,7 +451,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 if (CheckEdit_MeasProg.Checked)
                 {
-                    if (m_SDK.SensorConfigurationWriteToSensor(ConfigDataTransferMode.MeasProg, true) != (int)ResultID.Ok)
+                    if (m_SDK.SensorConfigurationWriteToSensor(ConfigDataTransferMode.MeasProgramSet, true) != (int)ResultID.Ok)
                     {
                         if ((m_Message != null) && (m_LanguageAdmin != null))
                         {
@@ -462,7 +462,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 if (CheckEdit_Calib.Checked)
                 {
-                    if (m_SDK.SensorConfigurationWriteToSensor(ConfigDataTransferMode.Alignment, true) != (int)ResultID.Ok)
+                    if (m_SDK.SensorConfigurationWriteToSensor(ConfigDataTransferMode.Calibration, true) != (int)ResultID.Ok)
                     {
                         if ((m_Message != null) && (m_LanguageAdmin != null))
                         {

@@ -43,10 +43,10 @@ namespace EVDARIA.MikroCADTools
             int nScannerType = ConfigSetupIniFile.ReadInteger("SETUP", "ScannerType", 0);
             // Clamps the stored type into [MikroCAD, REM - 1] so an out-of-range or missing value
             // still maps to a sensor model; REM itself is excluded as an upper bound.
-            if (nScannerType < (int)SensorTypeID.MikroCAD)
-                nScannerType = (int)SensorTypeID.MikroCAD;
-            if (nScannerType >= (int)SensorTypeID.REM)
-                nScannerType = (int)SensorTypeID.REM - 1;
+            if (nScannerType < (int)SensorTypeID.DSP)
+                nScannerType = (int)SensorTypeID.DSP;
+            if (nScannerType >= (int)SensorTypeID.Last)
+                nScannerType = (int)SensorTypeID.Last - 1;
             m_ScannerTypeID = (SensorTypeID)nScannerType;
 
             return true;

@@ -61,7 +61,7 @@ namespace EVDARIA.MikroCADTools
                 // The cast throws if the set returns another value type. The catch below turns
                 // that into the generic ILLEGAL_VALUE text, replacing any names collected so far.
                 CMikroCADInitialParameterValueTypeInt IPValueInt = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.
-                    nGetParameter(MikroCADInitialParameterID.ProjectorOutputBrightness);
+                    nGetParameter(MikroCADInitialParameterID.ProjectorBrightness);
                 if (IPValueInt == null)
                 {
                     if (ErrorText != "")
@@ -72,7 +72,7 @@ namespace EVDARIA.MikroCADTools
                 {
                     // If a parameter exists but is not available, its controls are only disabled.
                     // Its value is left as it is and no error is reported.
-                    if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.ProjectorOutputBrightness))
+                    if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.ProjectorBrightness))
                     {
                         LabelControl_ProjBrightness.Enabled = true;
                         SpinEdit_ProjBrightness.Enabled = true;
@@ -138,7 +138,7 @@ namespace EVDARIA.MikroCADTools
 
                 LabelControl_LimitsCamGain.Text = "";
                 IPValueInt = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.
-                    nGetParameter(MikroCADInitialParameterID.CameraGlobalGain);
+                    nGetParameter(MikroCADInitialParameterID.CameraGain);
                 if (IPValueInt == null)
                 {
                     if (ErrorText != "")
@@ -147,7 +147,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraGlobalGain))
+                    if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraGain))
                     {
                         LabelControl_CamGain.Enabled = true;
                         SpinEdit_CamGain.Enabled = true;
@@ -184,7 +184,7 @@ namespace EVDARIA.MikroCADTools
                     // Combo index 1 stands for AdditionalTextureOverlay, and every other mode
                     // shows as index 0. GetParameter maps index 0 back to DefaultTextureBlend, so
                     // the item order in the combo must match this mapping.
-                    ComboBoxEdit_TextureMode.SelectedIndex = IPValueType.m_TextureMode == TextureMode.AdditionalTextureOverlay ? 1 : 0;
+                    ComboBoxEdit_TextureMode.SelectedIndex = IPValueType.m_TextureMode == TextureMode.ProjectColor ? 1 : 0;
                     if (IPValueType.m_dwWaitingTime < 0)
                         IPValueType.m_dwWaitingTime = 0;
                     SpinEdit_TextureWaitingTime.Value = IPValueType.m_dwWaitingTime;
@@ -218,7 +218,7 @@ namespace EVDARIA.MikroCADTools
             {
                 // alle vorhandenen Parameter auslesen
                 CMikroCADInitialParameterValueTypeInt IPValueInt = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.
-                    nGetParameter(MikroCADInitialParameterID.ProjectorOutputBrightness);
+                    nGetParameter(MikroCADInitialParameterID.ProjectorBrightness);
                 if (IPValueInt == null)
                 {
                     if (ErrorText != "")
@@ -229,7 +229,7 @@ namespace EVDARIA.MikroCADTools
                 {
                     // Parameters that are not available keep their stored value; the editor
                     // content is ignored.
-                    if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.ProjectorOutputBrightness))
+                    if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.ProjectorBrightness))
                     {
                         // The decimal from the spin edit is truncated to int. It is then clamped
                         // again to the set's limits, so typed values outside the range are
@@ -263,7 +263,7 @@ namespace EVDARIA.MikroCADTools
                 }
 
                 IPValueInt = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.
-                    nGetParameter(MikroCADInitialParameterID.CameraGlobalGain);
+                    nGetParameter(MikroCADInitialParameterID.CameraGain);
                 if (IPValueInt == null)
                 {
                     if (ErrorText != "")
@@ -272,7 +272,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraGlobalGain))
+                    if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraGain))
                     {
                         IPValueInt.m_nValue = (int)SpinEdit_CamGain.Value;
                         if (IPValueInt.m_nValue < IPValueInt.m_nMinValue)
@@ -294,7 +294,7 @@ namespace EVDARIA.MikroCADTools
                     IPValueType.m_bUse = CheckEdit_Texture.Checked;
                     // Only index 1 gives AdditionalTextureOverlay. Index 0, or no selection, gives
                     // DefaultTextureBlend.
-                    IPValueType.m_TextureMode = (ComboBoxEdit_TextureMode.SelectedIndex == 1 ? TextureMode.AdditionalTextureOverlay : TextureMode.DefaultTextureBlend);
+                    IPValueType.m_TextureMode = (ComboBoxEdit_TextureMode.SelectedIndex == 1 ? TextureMode.ProjectColor : TextureMode.ProjectGray);
                     // The spin edits are integer only, so the cast to uint keeps the whole value
                     // as shown.
                     IPValueType.m_dwWaitingTime = (uint)SpinEdit_TextureWaitingTime.Value;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace EVDARIA.MikroCADTools
 {
@@ -27,7 +26,7 @@ namespace EVDARIA.MikroCADTools
             try
             {
                 // waiting time .................................................................
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeFloat ParamFloat = m_InitialParameterSet.dGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_SENSOR_WAITING_TIME);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeFloat ParamFloat = m_InitialParameterSet.dGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.SensorWaitingTime);
                 if (ParamFloat == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -38,7 +37,7 @@ namespace EVDARIA.MikroCADTools
                     // A parameter can exist in the set but be unavailable for this sensor. Its
                     // controls are then disabled instead of filled, so the user cannot edit a
                     // value that will not be written back.
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_SENSOR_WAITING_TIME))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.SensorWaitingTime))
                     {
                         double dValue = ParamFloat.m_dValue;
                         // The clamp applies only to the displayed value; the stored parameter is
@@ -56,7 +55,7 @@ namespace EVDARIA.MikroCADTools
                     }
                 }
                 // number dummy frames .................................................................
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_SENSOR_NUM_DUMMY_FRAMES);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.SensorNumDummyFrames);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -64,7 +63,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_SENSOR_NUM_DUMMY_FRAMES))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.SensorNumDummyFrames))
                     {
                         int nValue = ParamInt.m_nValue;
                         if (nValue < 0) nValue = 0;
@@ -80,7 +79,7 @@ namespace EVDARIA.MikroCADTools
                 // - use
                 // - waiting time
                 // - number of repetitions
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeTexture ParamTexture = m_InitialParameterSet.TextureGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_TEXTURE);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeTexture ParamTexture = m_InitialParameterSet.TextureGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.Texture);
                 if (ParamTexture == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -121,7 +120,7 @@ namespace EVDARIA.MikroCADTools
             try
             {
                 // waiting time .................................................................
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeFloat ParamFloat = m_InitialParameterSet.dGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_SENSOR_WAITING_TIME);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeFloat ParamFloat = m_InitialParameterSet.dGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.SensorWaitingTime);
                 if (ParamFloat == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -133,7 +132,7 @@ namespace EVDARIA.MikroCADTools
                     // frames and texture are still written when the waiting time is rejected.
                     try
                     {
-                        if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_SENSOR_WAITING_TIME))
+                        if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.SensorWaitingTime))
                         {
                             ParamFloat.m_dValue = Convert.ToDouble(TextEdit_WaitingTime.Text);
                             if (ParamFloat.m_dValue < 0.0) ParamFloat.m_dValue = 0.0;
@@ -142,7 +141,7 @@ namespace EVDARIA.MikroCADTools
                     catch { stRetVal += "SensorWaitingTime"; }
                 }
                 // number dummy frames .................................................................
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_SENSOR_NUM_DUMMY_FRAMES);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.SensorNumDummyFrames);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -150,7 +149,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_SENSOR_NUM_DUMMY_FRAMES))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.SensorNumDummyFrames))
                     {
                         // The cast from decimal truncates the fraction, so 3.9 becomes 3.
                         ParamInt.m_nValue = (int)SpinEdit_NumDummyFrames.Value;
@@ -162,7 +161,7 @@ namespace EVDARIA.MikroCADTools
                 // - image vertically mirrored
                 // - waiting time
                 // - number of repetitions
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeTexture ParamTexture = m_InitialParameterSet.TextureGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_TEXTURE);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeTexture ParamTexture = m_InitialParameterSet.TextureGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.Texture);
                 if (ParamTexture == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -173,7 +172,7 @@ namespace EVDARIA.MikroCADTools
                     // use
                     ParamTexture.m_bUse = CheckEdit_Texture.Checked;
                     // image vertically mirrored
-                    ParamTexture.m_TextureMode = EVDARIA.MikroCADSDK.TextureMode.Normal;
+                    ParamTexture.m_TextureMode = EVDARIA.MikroCADSDK.TextureMode.ProjectGray;
                     // waiting time
                     ParamTexture.m_dwWaitingTime = (uint)SpinEdit_TextureWaitingTime.Value;
                     if (ParamTexture.m_dwWaitingTime < 0) ParamTexture.m_dwWaitingTime = 0;
@@ -288,7 +287,7 @@ namespace EVDARIA.MikroCADTools
                     stRetVal += stTemp;
                 }
                 // specific
-                if (m_SensorTypeID == EVDARIA.MikroCADSDK.SensorTypeID.GIGE)
+                if (m_SensorTypeID == EVDARIA.MikroCADSDK.SensorTypeID.AlligatorPylonGigE)
                 {
                     stTemp = SetCameraGigEParameter();
                     if (stTemp != "")
@@ -325,7 +324,7 @@ namespace EVDARIA.MikroCADTools
                     stRetVal += stTemp;
                 }
                 // specific
-                if (m_SensorTypeID == EVDARIA.MikroCADSDK.SensorTypeID.GIGE)
+                if (m_SensorTypeID == EVDARIA.MikroCADSDK.SensorTypeID.AlligatorPylonGigE)
                 {
                     stTemp = GetCameraGigEParameter();
                     if (stTemp != "")
@@ -357,7 +356,7 @@ namespace EVDARIA.MikroCADTools
                 m_ProjGPIOCtrlBrightnessStep.bInitializing = true;
             try
             {
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeCfgGPIO ParamGPIO = m_InitialParameterSet.GPIOGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_PORT_CONFIGURATION);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeCfgGPIO ParamGPIO = m_InitialParameterSet.GPIOGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.GPIOConfig);
                 if (ParamGPIO == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -368,7 +367,7 @@ namespace EVDARIA.MikroCADTools
                 else
                 {
                     // Port Configuration Parameter .......................................
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_PORT_CONFIGURATION))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.GPIOConfig))
                     {
                         GroupControl_ProjGPIO.Enabled = true;
                         EVDARIA.MikroCADSDK.CMikroCADGPIOValueItem ValueItem;
@@ -460,7 +459,7 @@ namespace EVDARIA.MikroCADTools
             string stRetVal = "";
             try
             {
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeCfgGPIO ParamGPIO = m_InitialParameterSet.GPIOGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_PORT_CONFIGURATION);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeCfgGPIO ParamGPIO = m_InitialParameterSet.GPIOGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.GPIOConfig);
                 if (ParamGPIO == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -469,7 +468,7 @@ namespace EVDARIA.MikroCADTools
                 else
                 {
                     // Port Configuration Parameter .......................................
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_PORT_CONFIGURATION))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.GPIOConfig))
                     {
                         // Items whose control returns false from GetValues are dropped rather than
                         // kept with old values. Write order: both status LEDs, fan, brightness
@@ -541,7 +540,7 @@ namespace EVDARIA.MikroCADTools
             try
             {
                 // Trigger-Mode .......................................
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_MODE);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerMode);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -549,7 +548,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_MODE))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerMode))
                     {
                         LabelControl_ProjTriggerMode.Enabled = true;
                         ComboBoxEdit_ProjTriggerMode.Enabled = true;
@@ -567,7 +566,7 @@ namespace EVDARIA.MikroCADTools
                     }
                 }
                 // Trigger Polarity .......................................
-                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_POLARITY);
+                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerPolarity);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -575,7 +574,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_POLARITY))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerPolarity))
                     {
                         LabelControl_ProjTriggerPolarity.Enabled = true;
                         ComboBoxEdit_ProjTriggerPolarity.Enabled = true;
@@ -590,7 +589,7 @@ namespace EVDARIA.MikroCADTools
                     }
                 }
                 // Trigger-Flanke .......................................
-                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_EDGE);
+                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerEdge);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -598,7 +597,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_EDGE))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerEdge))
                     {
                         LabelControl_ProjTriggerEdge.Enabled = true;
                         ComboBoxEdit_ProjTriggerEdge.Enabled = true;
@@ -613,7 +612,7 @@ namespace EVDARIA.MikroCADTools
                     }
                 }
                 // Trigger-Pulsewidth.......................................
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeFloat ParamFloat = m_InitialParameterSet.dGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_PULSE_WIDTH);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeFloat ParamFloat = m_InitialParameterSet.dGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerPulseWidth);
                 if (ParamFloat == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -621,7 +620,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_PULSE_WIDTH))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerPulseWidth))
                     {
                         LabelControl_ProjTriggerPulseWidth.Enabled = true;
                         TextEdit_ProjTriggerPulseWidth.Enabled = true;
@@ -651,7 +650,7 @@ namespace EVDARIA.MikroCADTools
             try
             {
                 // Trigger-Mode
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_MODE);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerMode);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -659,7 +658,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_MODE))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerMode))
                     {
                         // When nothing is selected, SelectedIndex is -1, and the clamp below
                         // raises it to the parameter's own minimum. Loading clamped to 0..1
@@ -670,7 +669,7 @@ namespace EVDARIA.MikroCADTools
                     }
                 }
                 // Trigger Polarity
-                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_POLARITY);
+                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerPolarity);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -678,7 +677,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_POLARITY))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerPolarity))
                     {
                         ParamInt.m_nValue = ComboBoxEdit_ProjTriggerPolarity.SelectedIndex;
                         if (ParamInt.m_nValue < ParamInt.m_nMinValue) ParamInt.m_nValue = ParamInt.m_nMinValue;
@@ -686,7 +685,7 @@ namespace EVDARIA.MikroCADTools
                     }
                 }
                 // Trigger-Flanke
-                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_EDGE);
+                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerEdge);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -694,13 +693,13 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_EDGE))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerEdge))
                     {
                         ParamInt.m_nValue = ComboBoxEdit_ProjTriggerEdge.SelectedIndex;
                     }
                 }
                 // Trigger-Pulsewidth.......................................
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeFloat ParamFloat = m_InitialParameterSet.dGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_PULSE_WIDTH);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeFloat ParamFloat = m_InitialParameterSet.dGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerPulseWidth);
                 if (ParamFloat == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -708,7 +707,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_TRIG_PULSE_WIDTH))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorTriggerPulseWidth))
                     {
                         // Unparsable pulse-width text adds the parameter name and the previous
                         // value stays.
@@ -742,7 +741,7 @@ namespace EVDARIA.MikroCADTools
             try
             {
                 // Bit Depth .......................................
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_BIT_DEPTH);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorBitDepth);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -750,7 +749,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_BIT_DEPTH))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorBitDepth))
                     {
                         LabelControl_ProjTriggerBitDepth.Enabled = true;
                         SpinEdit_BitDepth.Enabled = true;
@@ -768,7 +767,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 // Projector Brightness .......................................
                 LabelControl_LimitsProjBrightness.Text = "";
-                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_BRIGHTNESS);
+                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorBrightness);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -776,7 +775,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_BRIGHTNESS))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorBrightness))
                     {
                         LabelControl_ProjBrightness.Enabled = true;
                         // The spin edit is editable only when the parameter's range is non-empty.
@@ -819,7 +818,7 @@ namespace EVDARIA.MikroCADTools
             try
             {
                 // Bit Depth
-                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_BIT_DEPTH);
+                EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeInt ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorBitDepth);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -827,7 +826,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_BIT_DEPTH))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorBitDepth))
                     {
                         // The decimal-to-int cast truncates the fraction before the clamp.
                         ParamInt.m_nValue = (int)SpinEdit_BitDepth.Value;
@@ -836,7 +835,7 @@ namespace EVDARIA.MikroCADTools
                     }
                 }
                 // Projector Brightness
-                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_BRIGHTNESS);
+                ParamInt = m_InitialParameterSet.nGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorBrightness);
                 if (ParamInt == null)
                 {
                     if (stRetVal != "") stRetVal += ",";
@@ -844,7 +843,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 else
                 {
-                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ID_PROJ_BRIGHTNESS))
+                    if (m_InitialParameterSet.ParameterAvailable(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.ProjectorBrightness))
                     {
                         ParamInt.m_nValue = (int)SpinEdit_ProjBrightness.Value;
                         if (ParamInt.m_nValue < ParamInt.m_nMinValue) ParamInt.m_nValue = ParamInt.m_nMinValue;

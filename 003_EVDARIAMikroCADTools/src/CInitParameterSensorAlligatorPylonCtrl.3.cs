@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Controls;
 using EVDARIA.MikroCADSDK;
-using EVDARIA.GUICommon;
 
 namespace EVDARIA.MikroCADTools
 {

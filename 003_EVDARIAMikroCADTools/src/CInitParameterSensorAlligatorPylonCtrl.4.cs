@@ -31,7 +31,7 @@ namespace EVDARIA.MikroCADTools
                 // Every block follows the same pattern. A null parameter only adds its name to the
                 // error list and leaves the controls as they were. A parameter that exists but is
                 // not available disables its row. Otherwise the row is enabled and filled.
-                CMikroCADInitialParameterValueTypeInt lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.Par_CameraPacketSize);
+                CMikroCADInitialParameterValueTypeInt lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.CameraPacketSize);
                 if (lPar == null)
                 {
                     // The comma goes in only before the second and later names, so two missing
@@ -43,7 +43,7 @@ namespace EVDARIA.MikroCADTools
                     }
                     stError += "CameraPacketSize";
                 }
-                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.Par_CameraPacketSize))
+                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraPacketSize))
                 {
                     LabelControl_CamPacketSize.Enabled = true;
                     SpinEdit_CamPacketSize.Enabled = true;
@@ -81,7 +81,7 @@ namespace EVDARIA.MikroCADTools
                 // The earlier lPar is reused. Each block fetches and checks its own parameter, so
                 // no state carries over between blocks except stError.
                 LabelControl_LimitsCamInterPacketDelay.Text = "";
-                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.Par_CameraInterPacketDelay);
+                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.CameraInterPacketDelay);
                 if (lPar == null)
                 {
                     if (stError != "")
@@ -90,7 +90,7 @@ namespace EVDARIA.MikroCADTools
                     }
                     stError += "CameraInterPacketDelay";
                 }
-                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.Par_CameraInterPacketDelay))
+                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraInterPacketDelay))
                 {
                     LabelControl_CamInterPacketDelay.Enabled = true;
                     SpinEdit_CamInterPacketDelay.Enabled = true;
@@ -118,7 +118,7 @@ namespace EVDARIA.MikroCADTools
                 }
 
                 LabelControl_LimitsCamTransmissionDelay.Text = "";
-                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.Par_CameraTransmissionDelay);
+                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.CameraTransmissionDelay);
                 if (lPar == null)
                 {
                     if (stError != "")
@@ -127,7 +127,7 @@ namespace EVDARIA.MikroCADTools
                     }
                     stError += "CameraTransmissionDelay";
                 }
-                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.Par_CameraTransmissionDelay))
+                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraTransmissionDelay))
                 {
                     LabelControl_CamTransmissionDelay.Enabled = true;
                     SpinEdit_CamTransmissionDelay.Enabled = true;
@@ -155,7 +155,7 @@ namespace EVDARIA.MikroCADTools
                 }
 
                 LabelControl_LimitsCamBandwidthReserve.Text = "";
-                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.Par_CameraBandwidthReserve);
+                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.CameraBandwidthReserve);
                 if (lPar == null)
                 {
                     if (stError != "")
@@ -164,7 +164,7 @@ namespace EVDARIA.MikroCADTools
                     }
                     stError += "CameraBandwidthReserve";
                 }
-                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.Par_CameraBandwidthReserve))
+                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraBandwidthReserve))
                 {
                     LabelControl_CamBandwidthReserve.Enabled = true;
                     SpinEdit_CamBandwidthReserve.Enabled = true;
@@ -192,7 +192,7 @@ namespace EVDARIA.MikroCADTools
                 }
 
                 LabelControl_LimitsCamBandwidthAcc.Text = "";
-                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.Par_CamerBandwidthAccumulation);
+                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.CameranBandwidthAccumulation);
                 if (lPar == null)
                 {
                     if (stError != "")
@@ -201,7 +201,7 @@ namespace EVDARIA.MikroCADTools
                     }
                     stError += "CameranBandwidthAccumulation";
                 }
-                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.Par_CamerBandwidthAccumulation))
+                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameranBandwidthAccumulation))
                 {
                     LabelControl_CamBandwidthAcc.Enabled = true;
                     SpinEdit_CamBandwidthAcc.Enabled = true;
@@ -249,7 +249,7 @@ namespace EVDARIA.MikroCADTools
 
             try
             {
-                CMikroCADInitialParameterValueTypeInt lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.Par_CameraPacketSize);
+                CMikroCADInitialParameterValueTypeInt lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.CameraPacketSize);
                 // A null parameter is only reported. An unavailable one is silently skipped, so
                 // its stored value stays unchanged.
                 if (lPar == null)
@@ -260,7 +260,7 @@ namespace EVDARIA.MikroCADTools
                     }
                     stError += "CameraPacketSize";
                 }
-                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.Par_CameraPacketSize))
+                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraPacketSize))
                 {
                     // The cast to int drops any fractional part of the spin edit's decimal Value.
                     // The result is then clamped again to the parameter's own limits, so a stored
@@ -277,7 +277,7 @@ namespace EVDARIA.MikroCADTools
                     }
                 }
 
-                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.Par_CameraInterPacketDelay);
+                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.CameraInterPacketDelay);
                 if (lPar == null)
                 {
                     if (stError != "")
@@ -286,7 +286,7 @@ namespace EVDARIA.MikroCADTools
                     }
                     stError += "CameraInterPacketDelay";
                 }
-                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.Par_CameraInterPacketDelay))
+                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraInterPacketDelay))
                 {
                     lPar.m_nValue = (int)SpinEdit_CamInterPacketDelay.Value;
                     if (lPar.m_nValue < lPar.m_nMinValue)
@@ -299,7 +299,7 @@ namespace EVDARIA.MikroCADTools
                     }
                 }
 
-                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.Par_CameraTransmissionDelay);
+                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.CameraTransmissionDelay);
                 if (lPar == null)
                 {
                     if (stError != "")
@@ -308,7 +308,7 @@ namespace EVDARIA.MikroCADTools
                     }
                     stError += "CameraTransmissionDelay";
                 }
-                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.Par_CameraTransmissionDelay))
+                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraTransmissionDelay))
                 {
                     lPar.m_nValue = (int)SpinEdit_CamTransmissionDelay.Value;
                     if (lPar.m_nValue < lPar.m_nMinValue)
@@ -322,7 +322,7 @@ namespace EVDARIA.MikroCADTools
                 }
 
 
-                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.Par_CameraBandwidthReserve);
+                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.CameraBandwidthReserve);
                 if (lPar == null)
                 {
                     if (stError != "")
@@ -331,7 +331,7 @@ namespace EVDARIA.MikroCADTools
                     }
                     stError += "CameraBandwidthReserve";
                 }
-                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.Par_CameraBandwidthReserve))
+                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraBandwidthReserve))
                 {
                     lPar.m_nValue = (int)SpinEdit_CamBandwidthReserve.Value;
                     if (lPar.m_nValue < lPar.m_nMinValue)
@@ -344,7 +344,7 @@ namespace EVDARIA.MikroCADTools
                     }
                 }
 
-                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.Par_CamerBandwidthAccumulation);
+                lPar = (CMikroCADInitialParameterValueTypeInt)m_InitialParameterSet.nGetParameter(MikroCADInitialParameterID.CameranBandwidthAccumulation);
                 if (lPar == null)
                 {
                     if (stError != "")
@@ -353,7 +353,7 @@ namespace EVDARIA.MikroCADTools
                     }
                     stError += "CameranBandwidthAccumulation";
                 }
-                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.Par_CamerBandwidthAccumulation))
+                else if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameranBandwidthAccumulation))
                 {
                     lPar.m_nValue = (int)SpinEdit_CamBandwidthAcc.Value;
                     if (lPar.m_nValue < lPar.m_nMinValue)

@@ -367,7 +367,7 @@ namespace EVDARIA.MikroCADTools
       }
 
       // Group control itself is not visible for Alligator sensors
-      GroupControl_CamGigE.Visible = m_SensorTypeID == SensorTypeID.m_cPylonGigE;
+      GroupControl_CamGigE.Visible = m_SensorTypeID == SensorTypeID.AlligatorPylonGigE;
 
       // Set pylon trigger source combobox items
       for (int i = 0; i < (int)PylonTriggerSource.m_cNumPylonTriggerSources; i++)

@@ -107,7 +107,7 @@ namespace EVDARIA.MikroCADTools
           // Unlike the other parameters, texture is written without a ParameterAvailable check.
           // The mode is always set to Camera, whatever the dialog shows.
           tmptexture.m_bUse = CheckEdit_Texture.Checked;
-          tmptexture.m_TextureMode = TextureMode.Camera;
+          tmptexture.m_TextureMode = TextureMode.ProjectGray;
 
           tmptexture.m_dwWaitingTime = (uint)SpinEdit_TextureWaitingTime.Value;
           if (tmptexture.m_dwWaitingTime < 0) tmptexture.m_dwWaitingTime = 0;

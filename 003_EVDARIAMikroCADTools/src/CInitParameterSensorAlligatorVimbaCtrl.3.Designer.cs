@@ -4,12 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using GUICommon;
-using GUICommon.Event;
-using GUICommon.Log;
-using MikroCADSDKDotNet;
-using CError = GUICommon.Event.CError;
-using ExceptionHandler = GUICommon.Event.ExceptionHandler;
 
 namespace EVDARIA.MikroCADTools
 {

@@ -1,6 +1,5 @@
 using System;
 using EVDARIA.MikroCADSDK;
-using GUICommon;
 using System.Windows.Forms;
 
 namespace EVDARIA.MikroCADTools
@@ -210,9 +209,9 @@ namespace EVDARIA.MikroCADTools
                 // For enum parameters availability is checked first, so a missing enum is reported
                 // only when it is marked available. This is the reverse of the integer and float
                 // blocks above.
-                if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraMode7Available))
+                if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraFormat7Mode))
                 {
-                    CMikroCADInitialParameterValueTypeEnum EnumValue = m_InitialParameterSet.EnumGetParameter(MikroCADInitialParameterID.CameraMode7Available);
+                    CMikroCADInitialParameterValueTypeEnum EnumValue = m_InitialParameterSet.EnumGetParameter(MikroCADInitialParameterID.CameraFormat7Mode);
                     if (EnumValue == null)
                     {
                         if (Error != "")
@@ -502,10 +501,10 @@ namespace EVDARIA.MikroCADTools
                 // The enum write-back reports "CameraFormat7Mode" and "CameraPixelFormat". These
                 // names differ from the ones SetCameraCommonParameter uses for the same
                 // parameters.
-                if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraMode7Available))
+                if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraFormat7Mode))
                 {
 
-                    EnumValue = m_InitialParameterSet.EnumGetParameter(MikroCADInitialParameterID.CameraMode7Available);
+                    EnumValue = m_InitialParameterSet.EnumGetParameter(MikroCADInitialParameterID.CameraFormat7Mode);
                     if (EnumValue == null)
                     {
                         if (Error != "")

@@ -7,14 +7,10 @@ namespace EVDARIA.MikroCADTools
     using System.Text;
     using System.Windows.Forms;
     using DevExpress.Utils;
-    using DevExpress.XtraLayout;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraEditors.Mask;
     using DevExpress.XtraEditors.Repository;
-    using DevExpress.XtraLayout.Utils;
-    using EVDARIA.MikroCADTools.Properties;
 
 
     internal partial class CInitParameterSensorAlligatorVimbaCtrl : CInitParameterSensorCtrl

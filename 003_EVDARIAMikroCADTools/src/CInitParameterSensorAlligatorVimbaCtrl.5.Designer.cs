@@ -2,9 +2,6 @@ using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors.Mask;
 
 namespace EVDARIA.MikroCADTools

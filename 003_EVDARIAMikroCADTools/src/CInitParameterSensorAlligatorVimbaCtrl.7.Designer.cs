@@ -6,13 +6,9 @@ namespace EVDARIA.MikroCADTools
     using System.Text;
     using System.Windows.Forms;
 
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraEditors.Repository;
 
-    using EVDARIA.MikroCAD;
-    using EVDARIA.MikroCADTools.Properties;
 
-    using SensorVimbaInterface;
 
     /// <summary>
     ///     Control for initialization of the sensor parameters for a generic Vimba compatible device

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 
-using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;

@@ -1,6 +1,6 @@
 using System.IO;
 
-using Microsoft.VisualBasic;
+using FileIO = Microsoft.VisualBasic.FileIO;
 
 using EVDARIA.Common.IniFiles;
 
@@ -74,10 +74,10 @@ namespace  EVDARIA.MikroCADTools
 
     	      if(IniFile != null){
               int nLanguageID = IniFile.ReadInteger ( m_cstSec, m_cstKeyLanguageID, (int)LanguageID.English);
-              // Clamps the stored number: zero or negative becomes English, and Default or higher
+              // Clamps the stored number: zero or negative becomes English, and Last or higher
               // becomes German, so Default is never loaded.
               if (nLanguageID <= 0)  nLanguageID = (int)LanguageID.English;
-              if (nLanguageID >= (int)LanguageID.Default) nLanguageID  =(int)LanguageID.German;
+              if (nLanguageID >= (int)LanguageID.Last) nLanguageID  =(int)LanguageID.German;
 
               // Each key falls back to its default when missing; if an exception occurs part-way,
               // fields read so far keep their new values and the rest keep the old ones.

@@ -5,9 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
 using EVDARIA.MikroCADSDK;
-using EVDARIA.Common;
 using EVDARIA.Common.Password;
-using EVDARIA.GUICommon;
 
 namespace EVDARIA.MikroCADTools
 {
@@ -159,7 +157,7 @@ namespace EVDARIA.MikroCADTools
         {
             // Drop earlier messages so the next status refers only to this action.
             if (m_Message != null)
-            { m_Message(MessageID.ResetMessagePanel); }
+            { m_Message(MessageID.ResetMessagePanel, ""); }
 
             if (m_ProgramSet != null)
             {
@@ -571,30 +569,30 @@ namespace EVDARIA.MikroCADTools
                     // listed.
                     switch (FD.m_Type)
                     {
-                        case MeasurementPreFilterType.FILTER_GAUSSIAN:
+                        case MeasurementPreFilterType.Gaussian:
                             stItem += m_LanguageAdmin.GetString("ST_MEAS_PROG_FILTER_NAME_GAUSSIAN");
                             break;
-                        case MeasurementPreFilterType.FILTER_AVERAGE:
+                        case MeasurementPreFilterType.Average:
                             stItem += m_LanguageAdmin.GetString("ST_MEAS_PROG_FILTER_NAME_AVERAGE");
                             break;
-                        case MeasurementPreFilterType.FILTER_MEDIAN:
+                        case MeasurementPreFilterType.Median:
                             stItem += m_LanguageAdmin.GetString("ST_MEAS_PROG_FILTER_NAME_MEDIAN");
                             break;
-                        case MeasurementPreFilterType.FILTER_REMOVE_PEAKS:
+                        case MeasurementPreFilterType.RemovePeaks:
                             stItem += m_LanguageAdmin.GetString("ST_MEAS_PROG_FILTER_NAME_REMOVE_PEAKS");
                             break;
-                        case MeasurementPreFilterType.FILTER_REMOVE_INVALID:
+                        case MeasurementPreFilterType.RemoveInvalid:
                             stItem += m_LanguageAdmin.GetString("ST_MEAS_PROG_FILTER_NAME_REMOVE_INVALID");
                             break;
                     }
                     // Abmessungen ...
                     stItem += "  (";
                     // The remove-peaks filter shows only one size, taken from the X length.
-                    if (FD.m_Type != MeasurementPreFilterType.FILTER_REMOVE_PEAKS)
+                    if (FD.m_Type != MeasurementPreFilterType.RemovePeaks)
                     {
                         #region normales Filter ...
                         // Größe und Richtung ...
-                        if (FD.m_Type != MeasurementPreFilterType.FILTER_REMOVE_INVALID
+                        if (FD.m_Type != MeasurementPreFilterType.RemoveInvalid
                             || m_PasswordLevel >= PasswordLevel.Admin)
                         {
                             // Größe und Richtung ...
@@ -604,16 +602,16 @@ namespace EVDARIA.MikroCADTools
                             // Any direction other than LINE or COLUMN counts as both directions.
                             switch (FD.m_Direction)
                             {
-                                case FilterDirection.LINE:
+                                case FilterDirection.X:
                                     stDir = "X";
                                     break;
-                                case FilterDirection.COLUMN:
+                                case FilterDirection.Y:
                                     stDir = "Y";
                                     break;
                             }
                             stItem += m_LanguageAdmin.GetString("ST_MEAS_PROG_FILTER_DIR") + stDir;
                         }
-                        if (FD.m_Type == MeasurementPreFilterType.FILTER_REMOVE_INVALID)
+                        if (FD.m_Type == MeasurementPreFilterType.RemoveInvalid)
                         {
                             // Radius, Ränder, Vergrößerung ...
                             CFilterRemoveInvalidData FriD = FD as CFilterRemoveInvalidData;
@@ -678,7 +676,7 @@ namespace EVDARIA.MikroCADTools
         private void SimpleButton_NewMP_Click(object sender, EventArgs e)
         {
             if (m_Message != null)
-            { m_Message(MessageID.ResetMessagePanel); }
+            { m_Message(MessageID.ResetMessagePanel, ""); }
 
             try
             {

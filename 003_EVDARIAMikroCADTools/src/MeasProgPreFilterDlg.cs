@@ -82,7 +82,7 @@ namespace EVDARIA.MikroCADTools
 
                 // The direction combo is indexed by casting FilterDirection, so the items X, Y and
                 // Both must stay in enum order.
-                this.ComboBoxEdit_FilterDirection.SelectedIndex = (int) FilterDirection.Both;
+                this.ComboBoxEdit_FilterDirection.SelectedIndex = (int) FilterDirection.XY;
             }
 
             this.PanelControl_RemoveInvalid.Visible = true;

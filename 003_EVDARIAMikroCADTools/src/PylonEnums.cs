@@ -46,6 +46,11 @@ namespace EVDARIA.MikroCADTools
         Line3,
         Line4,
         Software,
+
+        /// <summary>
+        /// Number of sources, not a source.
+        /// </summary>
+        m_cNumPylonTriggerSources
     };
 
     enum PylonTriggerActivation
