@@ -94,5 +94,12 @@ namespace EVDARIA.Tests
             CPasswordDlg.SetPassword(PasswordLevel.Admin, "kept");
             Assert.Equal("kept", CPasswordDlg.GetPassword(PasswordLevel.Admin));
         }
+
+        [Fact]
+        public void LanguageAdminAnswersInEnglishAndGerman()
+        {
+            Assert.Equal("Warning", CLanguageAdmin.SetLanguage(LanguageID.English).GetString("ST_WARNING"));
+            Assert.Equal("Warnung", CLanguageAdmin.SetLanguage(LanguageID.German).GetString("ST_WARNING"));
+        }
     }
 }
