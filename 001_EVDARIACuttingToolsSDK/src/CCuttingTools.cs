@@ -66,7 +66,7 @@ namespace EVDARIA.CuttingToolsSDK
                 // The new directory is appended to this process's own environment. The native
                 // loader searches Path, so the change has to happen before the first call into the
                 // native library triggers its load.
-                string stDLL = Environment.GetEnvironmentVariable("Path");
+                string stDLL = Environment.GetEnvironmentVariable("Path") ?? "";
                 // The substring check stops the same directory from being appended again on
                 // repeated calls. A path that merely appears inside a longer entry is also treated
                 // as present and is not added. The lookup is case-sensitive.

@@ -31,7 +31,7 @@ namespace EVDARIA.MikroCADSDK
 			// text is not already found in it (a plain substring test, so a longer entry
 			// containing it also counts), which lets the native libraries be found when they load.
 			if (stProgramPath != "") {
-				string OldPath = Environment.GetEnvironmentVariable("Path");
+				string OldPath = Environment.GetEnvironmentVariable("Path") ?? "";
 				if (OldPath.IndexOf(stProgramPath) < 0) {
 					Environment.SetEnvironmentVariable("Path", OldPath + ";" + stProgramPath);
 				}
