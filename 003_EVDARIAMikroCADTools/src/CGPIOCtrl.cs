@@ -209,9 +209,8 @@ namespace EVDARIA.MikroCADTools
         public bool IsCorrectValue(UInt64 ulValue)
         {
             UInt64 ulSelectCount = 0;
-            // Only bits 0 to 7 are counted, so selections above bit 7 are not limited by this
-            // check. Zero bits counts as valid.
-            for (int i = 0; i < 8; i++ )
+            // Every pin bit is counted. Zero bits counts as valid.
+            for (int i = 0; i < SDK.MIKROCAD_MAX_ALT_USER_PINS_COUNT; i++ )
             {
                 if (((ulValue >> i) & (UInt64)0x00000001) != 0x00)
                 {

@@ -196,7 +196,7 @@ namespace EVDARIA.MikroCADTools
         {
             get
             {
-                return m_ValueList.Count;
+                return m_ValueList.Count - 1;
             }
             set
             {

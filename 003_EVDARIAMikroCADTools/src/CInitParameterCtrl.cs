@@ -17,6 +17,7 @@ namespace EVDARIA.MikroCADTools
         private CMikroCAD m_SDK;
         private string m_stScannerNumber;
         private CInitParameterSensorCtrl m_SensorCtrl;
+        private bool m_bReadOnly;
         #endregion
         #region Routinen zur Ereignisbehandlung ...
         public event CommonMessage m_Message = null;
@@ -42,6 +43,7 @@ namespace EVDARIA.MikroCADTools
             m_LanguageAdmin = CLanguageAdmin.SetLanguage(Language);
             m_SDK = SDK;
             m_stScannerNumber = stScannerNumber;
+            m_bReadOnly = bReadOnly;
             this.Parent = ParentWnd;
             this.Left = 5;
             this.Top = 5;
@@ -83,6 +85,7 @@ namespace EVDARIA.MikroCADTools
             {
                 case InitParameterAction.NewInitParameter:
                     m_SDK.InitializeInitialParameter();
+                    m_SDK.ReadInitialParameters();
                     stErrorText = m_SensorCtrl.SetParameter();
                     break;
                 case InitParameterAction.LoadInitParameterFromSensor:
@@ -114,6 +117,11 @@ namespace EVDARIA.MikroCADTools
                 case InitParameterAction.GetParameter:
                     stErrorText = m_SensorCtrl.GetParameter();
                     break;
+            }
+            // SetParameter gibt die Felder wieder frei
+            if (m_bReadOnly)
+            {
+                m_SensorCtrl.SetReadOnly();
             }
             if (stErrorText != "")
             {

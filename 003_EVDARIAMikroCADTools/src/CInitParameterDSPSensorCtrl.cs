@@ -316,7 +316,7 @@ namespace EVDARIA.MikroCADTools
             return ErrorText;
         }
 
-        private void SetReadOnly()
+        public override void SetReadOnly()
         {
             SpinEdit_ProjBrightness.Enabled = false;
             SpinEdit_CamShutter.Enabled = false;

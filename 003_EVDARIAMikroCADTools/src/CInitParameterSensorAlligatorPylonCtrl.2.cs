@@ -457,6 +457,7 @@ namespace EVDARIA.MikroCADTools
         private string GetProjectorGPIOParameter()
         {
             string stRetVal = "";
+            m_stGPIOError = "";
             try
             {
                 EVDARIA.MikroCADSDK.CMikroCADInitialParameterValueTypeCfgGPIO ParamGPIO = m_InitialParameterSet.GPIOGetParameter(EVDARIA.MikroCADSDK.MikroCADInitialParameterID.GPIOConfig);
@@ -529,7 +530,7 @@ namespace EVDARIA.MikroCADTools
             {
                 stRetVal = CMessages.GetErrorString(EVDARIA.MikroCADSDK.MikroCADErrorCode.MIKROCAD_PARAMETER_INVALID);
             }
-            return stRetVal;
+            return stRetVal + m_stGPIOError;
         }
 
         /////////////////////////////////////////////////////////

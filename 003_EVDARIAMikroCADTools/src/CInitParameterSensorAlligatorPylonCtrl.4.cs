@@ -544,7 +544,7 @@ namespace EVDARIA.MikroCADTools
         /// Disables every editable field on the panel. Labels are left as they are. The empty catch
         /// means an exception stops the remaining fields from being disabled without any report.
         /// </summary>
-        private void SetReadOnly()
+        public override void SetReadOnly()
         {
             try
             {

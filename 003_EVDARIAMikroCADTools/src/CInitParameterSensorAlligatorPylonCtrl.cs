@@ -345,6 +345,8 @@ namespace EVDARIA.MikroCADTools
         m_ProjGPIOCtrlBrSensor.SetComboBox(12, ComboBoxEdit_GPIOBr_12);
         m_ProjGPIOCtrlBrSensor.SetComboBox(13, ComboBoxEdit_GPIOBr_13);
       }
+      m_ProjGPIOCtrlStatusLED1.m_Message += GPIOMessage; m_ProjGPIOCtrlStatusLED2.m_Message += GPIOMessage;
+      m_ProjGPIOCtrlFan.m_Message += GPIOMessage; m_ProjGPIOCtrlBrSensor.m_Message += GPIOMessage;
 
       // Create gpio control for brightness steps
       m_ProjGPIOCtrlBrightnessStep = new CGPIOCtrlBrStep(m_LanguageAdmin);

@@ -435,6 +435,7 @@ namespace EVDARIA.MikroCADTools
     private string GetProjectorGPIOParameter()
     {
       string stError = "";
+      m_stGPIOError = "";
 
       try
       {
@@ -531,7 +532,7 @@ namespace EVDARIA.MikroCADTools
         stError = CMessages.GetErrorString(MikroCADErrorCode.NoError_InitParamCtrl_InitDLL);
       }
 
-      return stError;
+      return stError + m_stGPIOError;
     }
 
     #endregion

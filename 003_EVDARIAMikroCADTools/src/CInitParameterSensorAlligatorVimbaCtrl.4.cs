@@ -136,7 +136,7 @@ namespace EVDARIA.MikroCADTools
 		/// <summary>
 		/// Sets all available GUI controls to read-only
 		/// </summary>
-		private void SetReadOnly()
+		public override void SetReadOnly()
 		{
 			// Every editable input is disabled, so nothing can be changed while the panel is
 			// read-only.

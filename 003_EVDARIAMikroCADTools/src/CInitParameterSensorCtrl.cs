@@ -47,5 +47,18 @@ namespace EVDARIA.MikroCADTools
         {
             return "";
         }
+
+        // Panels re-apply their read-only state after SetParameter has enabled the fields again
+        public virtual void SetReadOnly()
+        {
+        }
+
+        // Message of a GPIO control (ST_ERR_INVALID_GPIO_INPUT); GetParameter hands it back
+        protected string m_stGPIOError = "";
+        protected int GPIOMessage(MessageID ID, object Parameter)
+        {
+            m_stGPIOError = Parameter as string;
+            return 0;
+        }
     }
 }

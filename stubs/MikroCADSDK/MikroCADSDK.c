@@ -328,6 +328,7 @@ static const ipdef_t ipdefs[] = {
     {4063, T_INT, G_, "Camera", "TransmissionDelay", 0, 0, 10000, 1, 0},
     {4064, T_INT, G_, "Camera", "BandwidthReserve", 10, 0, 26, 1, 0},
     {4065, T_INT, G_, "Camera", "BandwidthAccumulation", 4, 1, 32, 1, 0},
+    {4066, T_INT, V_, "Camera", "AcceptDelay", 0, 0, 30000, 1, 0},
     {5001, T_INT, P_ | G_ | V_, "Projector", "TriggerMode", 0, 0, 1, 1, 0},
     {5002, T_INT, P_ | G_ | V_, "Projector", "TriggerPolarity", 1, 0, 1, 1, 0},
     {5003, T_INT, P_ | G_ | V_, "Projector", "TriggerEdge", 0, 0, 1, 1, 0},
