@@ -95,6 +95,7 @@ namespace EVDARIA.MikroCADTools
                         Message(MessageID.ErrorMessage, "ST_ERROR_READ_INITIAL_PARAMETER", "");
                         return;
                     }
+                    Message(MessageID.InfoMessage, "ST_SUCCESS_TRANSFERRED", "");
                     stErrorText = m_SensorCtrl.SetParameter();
                     break;
                 case InitParameterAction.SaveInitParameterToSensor:
