@@ -69,24 +69,21 @@ namespace EVDARIA.MikroCADSDK
             return CMeasurementImport.WriteInitialParameter(byBuffer);
         }
 
+        private CMikroCADInitialParameterItem GetItem(MikroCADInitialParameterID ID)
+        {
+            return m_ItemList.Find(Item => Item.m_Parameter != null && Item.m_Parameter.m_ID == ID);
+        }
+
         private CMikroCADInitialParameterValueType GetValue(MikroCADInitialParameterID ID)
         {
-            foreach (CMikroCADInitialParameterItem Item in m_ItemList)
-            {
-                if (Item.m_Parameter != null && Item.m_Parameter.m_ID == ID)
-                    return Item.m_Parameter.m_Value;
-            }
-            return null;
+            CMikroCADInitialParameterItem Item = GetItem(ID);
+            return (Item != null) ? Item.m_Parameter.m_Value : null;
         }
 
         public bool ParameterAvailable(MikroCADInitialParameterID ID)
         {
-            foreach (CMikroCADInitialParameterItem Item in m_ItemList)
-            {
-                if (Item.m_Parameter != null && Item.m_Parameter.m_ID == ID)
-                    return Item.m_bAvailable;
-            }
-            return false;
+            CMikroCADInitialParameterItem Item = GetItem(ID);
+            return (Item != null) && Item.m_bAvailable;
         }
 
         public CMikroCADInitialParameterValueTypeInt nGetParameter(MikroCADInitialParameterID ID)
