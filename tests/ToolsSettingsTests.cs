@@ -11,6 +11,7 @@ namespace EVDARIA.Tests
     /// <summary>
     /// Settings kept in INI files and the password levels, through the classes that use them.
     /// </summary>
+    [Collection("Native")]
     public class ToolsSettingsTests
     {
         private static string TempFile(string stName)

@@ -54,7 +54,7 @@ namespace EVDARIA.MikroCADTools
             {
                 if (Settings.Read())
                 {
-                    m_stConfigDirectoryName = Settings.m_stConfigDirectoryName;
+                    LabelControl_ShowCFGFileDir.Text = m_stConfigDirectoryName = Settings.m_stConfigDirectoryName;
                 }
             }
             Parent = ParentWnd;
@@ -689,10 +689,10 @@ namespace EVDARIA.MikroCADTools
                 }
                 return;
             }
-            // The SDK list is rebuilt here, filtered by sensor type. The list box index is then
+            // The SDK list is rebuilt here, all files as in Init. The list box index is then
             // used against this new list, so both lists must keep the same order. If the new list
             // is shorter than the selected position, the file is reported as missing.
-            int nCount = m_SDK.SensorConfigurationListConfigFiles(m_stConfigDirectoryName, m_TypeID);
+            int nCount = m_SDK.SensorConfigurationListAllConfigFiles(m_stConfigDirectoryName);
             if (nCount <= ListBoxControl_AvailableCfgFiles.SelectedIndex)
             {
                 if ((m_Message != null) && (m_LanguageAdmin != null))

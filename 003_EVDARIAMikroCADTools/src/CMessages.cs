@@ -101,7 +101,7 @@ namespace EVDARIA.MikroCADTools
             string   stError   = m_Language.GetString(stErrorID);
             // Falls back to the generic text when no specific one exists; if that is also empty,
             // callers draw nothing.
-            if (stError == "")
+            if (string.IsNullOrEmpty(stError))
                 stError = m_Language.GetString("ST_ERROR");
 
  	        return stError;
