@@ -278,11 +278,11 @@ namespace EVDARIA.MikroCADTools
                         CMeasProgram defaultMeasProg = m_ProgramSet.GetMeasurementParameter(-1) as CMeasProgram;
                         CMeasProgram frontMeasProg = m_ProgramSet.GetMeasurementParameter(0);
 
-                        // The receiver takes over the content of the argument. Here the slot at -1
+                        // The argument takes over the content of the receiver. Here the slot at -1
                         // is refreshed from the front program and also takes its name.
                         if ((defaultMeasProg != null) && (frontMeasProg != null))
                         {
-                            defaultMeasProg.Assign(ref frontMeasProg, frontMeasProg.stMeasProgramName);
+                            frontMeasProg.Assign(ref defaultMeasProg, frontMeasProg.stMeasProgramName);
                         }
                     }
                 }
@@ -414,7 +414,7 @@ namespace EVDARIA.MikroCADTools
 
                         if ((defaultMeasProg != null) && (frontMeasProg != null))
                         {
-                            defaultMeasProg.Assign(ref frontMeasProg, defaultMeasProg.stMeasProgramName);
+                            frontMeasProg.Assign(ref defaultMeasProg, defaultMeasProg.stMeasProgramName);
                         }
                     }
                 }
@@ -464,6 +464,7 @@ namespace EVDARIA.MikroCADTools
                                 PanelControl_PreFilter.Enabled = true;
                                 PanelControl_PowerThres.Enabled = true;
                                 PanelControl_ModeGrayCodePhaseShift.Visible = true;
+                                ComboBoxEdit_MeasMode.SelectedIndex = 0;
                                 // If the parameter object is not of the expected type, the pane is
                                 // visible but the lists, filters and threshold keep their old
                                 // content.
@@ -502,6 +503,7 @@ namespace EVDARIA.MikroCADTools
                                 PanelControl_PreFilter.Enabled = true;
                                 PanelControl_PowerThres.Enabled = true;
                                 PanelControl_ModePhaseShift.Visible = true;
+                                ComboBoxEdit_MeasMode.SelectedIndex = 1;
                                 if (MeasProg.MeasurementParameter is CMeasurementParameterPhaseShift)
                                 {
                                     CMeasurementParameterPhaseShift pom = MeasProg.MeasurementParameter as CMeasurementParameterPhaseShift;
