@@ -15,32 +15,16 @@ namespace EVDARIA.Tests
     /// program does, on the native stand-in sensor 1001 whose storage is a fresh folder per test.
     /// </summary>
     [Collection("Native")]
-    public class InitParameterCtrlTests : IDisposable
+    public class InitParameterCtrlTests : StandInSensorTest
     {
-        private static readonly string[] m_stEnvNames = { "MIKROCAD_SENSOR_NO", "MIKROCAD_SENSOR_TYPE", "MIKROCAD_SENSOR_DIR" };
-        private readonly string[] m_stEnvBefore;
-        private readonly string m_stDir;
         private readonly List<Host> m_Hosts = new List<Host>();
         private static readonly CLanguageAdmin m_Lang = CLanguageAdmin.SetLanguage(LanguageID.English);
 
-        public InitParameterCtrlTests()
-        {
-            m_stEnvBefore = m_stEnvNames.Select(Environment.GetEnvironmentVariable).ToArray();
-            m_stDir = Path.Combine(Path.GetTempPath(), "initparam_" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("MIKROCAD_SENSOR_DIR", m_stDir);
-            Environment.SetEnvironmentVariable("MIKROCAD_SENSOR_NO", "1001");
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (Host H in m_Hosts)
                 H.Close();
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            for (int i = 0; i < m_stEnvNames.Length; i++)
-                Environment.SetEnvironmentVariable(m_stEnvNames[i], m_stEnvBefore[i]);
-            if (Directory.Exists(m_stDir))
-                Directory.Delete(m_stDir, true);
+            base.Dispose();
         }
 
         /// <summary>A host window with the control on it, as example/ToolsHost.cs builds it; keeps what m_Message sends.</summary>

@@ -16,34 +16,23 @@ namespace EVDARIA.Tests
     /// and its dialogs driven from code while they are shown modally, on the stand-in sensor 1001 in a fresh folder.
     /// </summary>
     [Collection("Native")]
-    public class MeasProgCtrlTests : IDisposable
+    public class MeasProgCtrlTests : StandInSensorTest
     {
-        private static readonly string[] m_stEnvNames = { "MIKROCAD_SENSOR_NO", "MIKROCAD_SENSOR_TYPE", "MIKROCAD_SENSOR_DIR" };
-        private readonly string[] m_stEnvBefore = m_stEnvNames.Select(Environment.GetEnvironmentVariable).ToArray();
-        private readonly string m_stDir = Path.Combine(Path.GetTempPath(), "measprog_" + Guid.NewGuid().ToString("N"));
         private readonly List<Form> m_Forms = new List<Form>();
         private readonly List<string> m_Messages = new List<string>();
         private readonly CMikroCAD m_SDK;
 
         public MeasProgCtrlTests()
         {
-            Environment.SetEnvironmentVariable("MIKROCAD_SENSOR_DIR", m_stDir);
-            Environment.SetEnvironmentVariable("MIKROCAD_SENSOR_NO", "1001");
-            Environment.SetEnvironmentVariable("MIKROCAD_SENSOR_TYPE", "4");
             m_SDK = new CMikroCAD();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (Form F in m_Forms)
                 F.Dispose();
             GC.KeepAlive(m_SDK);
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            for (int i = 0; i < m_stEnvNames.Length; i++)
-                Environment.SetEnvironmentVariable(m_stEnvNames[i], m_stEnvBefore[i]);
-            if (Directory.Exists(m_stDir))
-                Directory.Delete(m_stDir, true);
+            base.Dispose();
         }
 
         private CMeasProgCtrl Create(PasswordLevel Level = PasswordLevel.Admin, bool bFactorySettings = false)

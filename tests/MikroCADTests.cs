@@ -13,39 +13,9 @@ namespace EVDARIA.Tests
     /// 64x48 camera and a 96x72 projector, 0.01 mm per pixel, whose storage is the folder MIKROCAD_SENSOR_DIR.
     /// </summary>
     [Collection("Native")]
-    public class MikroCADTests : IDisposable
+    public class MikroCADTests : StandInSensorTest
     {
         private const int CX = 64, CY = 48;
-        private static readonly string[] m_stEnvNames = { "MIKROCAD_SENSOR_NO", "MIKROCAD_SENSOR_TYPE", "MIKROCAD_SENSOR_DIR" };
-        private readonly string[] m_stEnvBefore;
-        private readonly string m_stDir;
-
-        // Each test gets a new sensor 1001 of type AlligatorPylonGigE in a folder of its own.
-        public MikroCADTests()
-        {
-            m_stEnvBefore = m_stEnvNames.Select(Environment.GetEnvironmentVariable).ToArray();
-            m_stDir = Path.Combine(Path.GetTempPath(), "mikrocad_" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("MIKROCAD_SENSOR_DIR", m_stDir);
-            Sensor(1001, SensorTypeID.AlligatorPylonGigE);
-        }
-
-        public void Dispose()
-        {
-            // A dropped CMikroCAD deinitializes the one native session when finalized: let that happen now, not
-            // in the middle of the next test.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            for (int i = 0; i < m_stEnvNames.Length; i++)
-                Environment.SetEnvironmentVariable(m_stEnvNames[i], m_stEnvBefore[i]);
-            if (Directory.Exists(m_stDir))
-                Directory.Delete(m_stDir, true);
-        }
-
-        private static void Sensor(uint dwSensorNo, SensorTypeID TypeID)
-        {
-            Environment.SetEnvironmentVariable("MIKROCAD_SENSOR_NO", dwSensorNo.ToString());
-            Environment.SetEnvironmentVariable("MIKROCAD_SENSOR_TYPE", ((int)TypeID).ToString());
-        }
 
         private static CMikroCAD Started()
         {

@@ -17,12 +17,9 @@ namespace EVDARIA.Tests
     /// stand-in sensor 1001 in a fresh folder; the dialogs driven from code while they are shown modally.
     /// </summary>
     [Collection("Native")]
-    public class ToolsDialogTests : IDisposable
+    public class ToolsDialogTests : StandInSensorTest
     {
-        private static readonly string[] m_stEnvNames = { "MIKROCAD_SENSOR_NO", "MIKROCAD_SENSOR_TYPE", "MIKROCAD_SENSOR_DIR" };
-        private readonly string[] m_stEnvBefore = m_stEnvNames.Select(Environment.GetEnvironmentVariable).ToArray();
         private readonly System.Globalization.CultureInfo m_UICultureBefore = Thread.CurrentThread.CurrentUICulture;
-        private readonly string m_stDir = Path.Combine(Path.GetTempPath(), "toolsdlg_" + Guid.NewGuid().ToString("N"));
         private readonly string m_stCfgDir;
         private readonly List<Form> m_Forms = new List<Form>();
 
@@ -31,22 +28,16 @@ namespace EVDARIA.Tests
             m_stCfgDir = Path.Combine(m_stDir, "cfg") + "/";
             Directory.CreateDirectory(m_stCfgDir);
             Environment.SetEnvironmentVariable("MIKROCAD_SENSOR_DIR", Path.Combine(m_stDir, "sensor"));
-            Environment.SetEnvironmentVariable("MIKROCAD_SENSOR_NO", "1001");
-            Environment.SetEnvironmentVariable("MIKROCAD_SENSOR_TYPE", "4");
             // The control takes its config folder from the settings file, as in the example.
             new CConfigurationCtrlSettings { m_stConfigDirectoryName = m_stCfgDir, m_stScannerNumber = "1001", m_ScannerTypeID = SensorTypeID.AlligatorPylonGigE }.Write();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (Form F in m_Forms)
                 F.Dispose();
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             Thread.CurrentThread.CurrentUICulture = m_UICultureBefore;
-            for (int i = 0; i < m_stEnvNames.Length; i++)
-                Environment.SetEnvironmentVariable(m_stEnvNames[i], m_stEnvBefore[i]);
-            Directory.Delete(m_stDir, true);
+            base.Dispose();
         }
 
         private static T Find<T>(Control Parent, string stName) where T : Control => (T)Parent.Controls.Find(stName, true).Single();
