@@ -35,12 +35,12 @@ namespace EVDARIA.Tests
             base.Dispose();
         }
 
-        private CMeasProgCtrl Create(PasswordLevel Level = PasswordLevel.Admin, bool bFactorySettings = false)
+        private CMeasProgCtrl Create(PasswordLevel Level = PasswordLevel.Admin, bool bFactorySettings = false, string stScanner = "1001")
         {
             Form Host = new Form();
             m_Forms.Add(Host);
             Host.Show();
-            CMeasProgCtrl Ctrl = CMeasProgCtrl.Create(Host, SensorTypeID.AlligatorPylonGigE, "1001", m_SDK, LanguageID.English, new CLastSettings(), Level, false, bFactorySettings);
+            CMeasProgCtrl Ctrl = CMeasProgCtrl.Create(Host, SensorTypeID.AlligatorPylonGigE, stScanner, m_SDK, LanguageID.English, new CLastSettings(), Level, false, bFactorySettings);
             Ctrl.m_Message += (ID, Parameter) => { if (ID != MessageID.ResetMessagePanel) m_Messages.Add(ID.ToString()[0] + (string)Parameter); return 0; };
             return Ctrl;
         }
@@ -77,6 +77,7 @@ namespace EVDARIA.Tests
         private static string[] Items(CMeasProgCtrl Ctrl, string stList) => Find<ListBoxControl>(Ctrl, stList).Items.Cast<string>().ToArray();
         private static void Threshold(CMeasProgCtrl Ctrl, int nValue) => Find<SpinEdit>(Ctrl, "SpinEdit_PowerThres").Value = nValue;
         private CMeasProgram Program(string stName) => m_SDK.MeasProgramSet.GetMeasurementParameter(stName);
+        private string[] SetOrder() => Enumerable.Range(0, m_SDK.MeasProgramSet.nNumMeasPrograms).Select(i => m_SDK.MeasProgramSet.GetMeasurementParameter(i).stMeasProgramName).ToArray();
 
         private void SaveNewLoad(CMeasProgCtrl Ctrl)
         {
@@ -115,6 +116,8 @@ namespace EVDARIA.Tests
 
             SaveNewLoad(Ctrl);
             Assert.Equal(new[] { "Fine", "Coarse", "Rough" }, Items(Ctrl, "ListBoxControl_AvailableMP"));
+            // The protected default's filters are locked like its other settings.
+            Assert.False(Find<SimpleButton>(Ctrl, "SimpleButton_PreFilterDel").Enabled);
             Assert.Equal(new[] { "WSaving the parameters to the sensor, please wait...", "IMeasuring programs saved to the sensor.", "INew measuring program",
                                  "WLoading the parameters from the sensor, please wait...", "IMeasuring programs loaded from the sensor." }, m_Messages.Skip(1));
             Programs(Ctrl).SelectedIndex = 1;
@@ -172,6 +175,17 @@ namespace EVDARIA.Tests
         }
 
         [Fact]
+        public void ASaveToASensorThatCannotBeStartedReportsTheError()
+        {
+            CMeasProgCtrl Ctrl = Create(stScanner: "1002");
+            Ctrl.Execute(MeasProgramAction.NewMeasProgSet);
+            AddProgram(Ctrl, "Fine");
+            Ctrl.Execute(MeasProgramAction.SaveMeasProgSetToSensor);
+            Assert.Equal("EError saving the measuring programs.", m_Messages.Last());
+            CMeasProgCtrl.Destroy(Ctrl);
+        }
+
+        [Fact]
         public void AnEmptySetIsSavedAndLoadedBack()
         {
             CMeasProgCtrl Ctrl = Create();
@@ -218,12 +232,17 @@ namespace EVDARIA.Tests
             Assert.Equal(30u, Program("Beta").dwThesholdPowerSpectrum);
             Assert.Equal(77u, Program("Alpha").dwThesholdPowerSpectrum);
 
-            // A new program starts as a copy of the default and leaves the default where it is.
+            // A new program starts as a copy of the default as edited, and leaves the default where it is.
+            Threshold(Ctrl, 99);
             AddProgram(Ctrl, "Gamma");
             Assert.Equal(new[] { "Beta", "Alpha", "Gamma" }, Items(Ctrl, "ListBoxControl_AvailableMP"));
+            Assert.Equal(new[] { "Beta", "Alpha", "Gamma" }, SetOrder());
             Assert.Equal(2, Programs(Ctrl).SelectedIndex);
-            Assert.Equal(30u, Program("Gamma").dwThesholdPowerSpectrum);
-            Assert.True(m_SDK.MeasProgramSet.GetMeasurementParameter(-1).IsEqual(Program("Beta")));
+            Assert.Equal(99u, Program("Gamma").dwThesholdPowerSpectrum);
+            Threshold(Ctrl, 44);
+            SaveNewLoad(Ctrl);
+            Assert.Equal("Beta", m_SDK.GetDefaultMeasProgramName());
+            Assert.Equal(new uint[] { 99, 77, 44 }, new[] { "Beta", "Alpha", "Gamma" }.Select(n => Program(n).dwThesholdPowerSpectrum));
             CMeasProgCtrl.Destroy(Ctrl);
         }
 
@@ -249,7 +268,8 @@ namespace EVDARIA.Tests
             Assert.Equal(bShown, bVisible);
             CFilterRemoveInvalidData Filter = (CFilterRemoveInvalidData)Program("Coarse").PreFilterParameter.m_FilterList[1];
             Assert.Equal(MeasurementPreFilterType.RemoveInvalid, Filter.m_Type);
-            Assert.Equal(new object[] { nLengthX, nLengthY, Direction, 15 }, new object[] { Filter.m_nFilterLengthX, Filter.m_nFilterLengthY, Filter.m_Direction, Filter.m_nMaximalRadius });
+            // Enlarge invalid, not entered, keeps the data class's default at every level.
+            Assert.Equal(new object[] { nLengthX, nLengthY, Direction, 15, 2 }, new object[] { Filter.m_nFilterLengthX, Filter.m_nFilterLengthY, Filter.m_Direction, Filter.m_nMaximalRadius, Filter.m_nEnlargeInvalid });
             CMeasProgCtrl.Destroy(Ctrl);
         }
     }

@@ -298,9 +298,10 @@ namespace EVDARIA.MikroCADTools
 
                 uint iSensorNetID = System.Convert.ToUInt32(m_stScannerNumber);
 
-                // Only a 0 return from InitializeSensor leads to writing. bOk keeps its earlier
-                // true value when initialization fails, so that case is reported as success.
-                if (m_SDK.InitializeSensor(iSensorNetID) == 0)
+                // Only a 0 return from InitializeSensor leads to writing. Any other value counts
+                // as a failed save.
+                bOk = (m_SDK.InitializeSensor(iSensorNetID) == 0);
+                if (bOk)
                 {
                     m_SDK.InitializeDataTransfer();
                     bOk = (m_SDK.WriteMeasProgDataToSensor() == 0);
@@ -338,6 +339,9 @@ namespace EVDARIA.MikroCADTools
                 // Messprogramme des Programmsatzes auflisten ...
                 if (m_ProgramSet != null)
                 {
+                    // Reordering happens before the list is filled, so the list shows the order
+                    // of the set.
+                    m_ProgramSet.DefaultMeasProgToFront();
                     // Entries that come back null are skipped, so list positions match set indices
                     // only while every entry is non-null.
                     for (int i = 0; i < m_ProgramSet.nNumMeasPrograms; i++)
@@ -348,9 +352,6 @@ namespace EVDARIA.MikroCADTools
                             ListBoxControl_AvailableMP.Items.Add(mp.stMeasProgramName);
                         }
                     }
-                    // Reordering happens after the list was filled. The list shows the order from
-                    // before this call.
-                    m_ProgramSet.DefaultMeasProgToFront();
 
                     if (ListBoxControl_AvailableMP.Items.Count > 0)
                     {
@@ -644,8 +645,9 @@ namespace EVDARIA.MikroCADTools
                     // The new filter becomes the selection so it can be deleted at once.
                     ListBoxControl_PreFilter.SelectedIndex = ListBoxControl_PreFilter.Items.Count - 1;
 
-                    // At least one filter now exists, so deletion becomes possible.
-                    SimpleButton_PreFilterDel.Enabled = true;
+                    // At least one filter now exists, so deletion becomes possible where the program
+                    // may be edited, as adding is.
+                    SimpleButton_PreFilterDel.Enabled = SimpleButton_PreFilterAdd.Enabled;
                 }
                 catch
                 {
@@ -707,9 +709,15 @@ namespace EVDARIA.MikroCADTools
                     if (Dlg.stResult != "" && m_ProgramSet.AddMeasurementProgram(Dlg.stResult) == 0)
                     {
                         CMeasProgram MeasProg = m_ProgramSet.GetMeasurementParameter(Dlg.stResult) as CMeasProgram;
-                        // A new program is copied into the slot at -1, so it also becomes the
-                        // content of the default slot.
+                        // The slot at -1 is first refreshed from the front program (the default,
+                        // perhaps edited since), then copied into the new program, so the new
+                        // program starts as a copy of the default and the default stays in front.
                         CMeasProgram DefaultMeasProg = m_ProgramSet.GetMeasurementParameter(-1) as CMeasProgram;
+                        CMeasProgram FrontMeasProg = m_ProgramSet.GetMeasurementParameter(0);
+                        if (FrontMeasProg != MeasProg && DefaultMeasProg != null)
+                        {
+                            FrontMeasProg.Assign(ref DefaultMeasProg, FrontMeasProg.stMeasProgramName);
+                        }
                         if (MeasProg != null && DefaultMeasProg != null)
                         {
                             DefaultMeasProg.Assign(ref MeasProg, MeasProg.stMeasProgramName);

@@ -149,9 +149,6 @@ namespace EVDARIA.MikroCADTools
                                 SpinEdit_RIFilterLengthX.Value = (decimal)Filter.m_nFilterLengthX;
                                 SpinEdit_RIFilterLengthY.Value = (decimal)Filter.m_nFilterLengthY;
                                 ComboBoxEdit_RIFilterDirection.SelectedIndex = (int) Filter.m_Direction;
-                                SpinEdit_MaximumRadius.Value = (decimal) Filter.m_nMaximalRadius;
-                                CheckEdit_UseEdges.Checked = Filter.m_bUseEdges;
-                                SpinEdit_EnlargeInvalid.Value = (decimal) Filter.m_nEnlargeInvalid;
                             }
                             else
                             {
@@ -161,6 +158,10 @@ namespace EVDARIA.MikroCADTools
                                 Filter.m_nFilterLengthX = Filter.m_nFilterLengthY = 9;
                                 Filter.m_Direction = FilterDirection.X;
                             }
+                            // Radius, edge use and widening are shown and read at every level.
+                            SpinEdit_MaximumRadius.Value = (decimal) Filter.m_nMaximalRadius;
+                            CheckEdit_UseEdges.Checked = Filter.m_bUseEdges;
+                            SpinEdit_EnlargeInvalid.Value = (decimal) Filter.m_nEnlargeInvalid;
                         }
                         break;
                     case MeasurementPreFilterType.Gaussian:
