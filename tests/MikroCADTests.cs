@@ -78,6 +78,7 @@ namespace EVDARIA.Tests
             SDK.SetIntegerParameter(MeasurementParameterID.CameraGain, 250);
             Assert.Equal(0, SDK.WriteConfig());
             SDK.Deinitialize();
+            Assert.False(SDK.bInitialized);
             Assert.Equal(0, SDK.Initialize(1001));
             Assert.Equal(100, Int(SDK, MeasurementParameterID.CameraGain));
             Assert.Equal(0, SDK.ReadConfig());

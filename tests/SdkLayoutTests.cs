@@ -19,7 +19,7 @@ namespace EVDARIA.Tests
             Par.m_nGrayCodeStart = 3;
             Par.m_PhaseShiftList.Add(new CMeasurementParameterPhaseShiftItem { m_nPhaseShiftNumImg = 4, m_nPhaseShiftStripesWidth = 16 });
             Assert.Equal((int)Result.OK, Prog.SetMeasurementParameter(MeasurementMode.GrayCodePhaseShift, Par));
-            Assert.Equal((int)Result.OK, Prog.AddPreFilterParameter(MeasurementPreFilterType.Median, new CFilterData(MeasurementPreFilterType.Median) { m_nFilterLengthX = 5 }));
+            Assert.Equal((int)Result.OK, Prog.AddPreFilterParameter(MeasurementPreFilterType.Median, new CFilterData { m_nFilterLengthX = 5 }));
             Prog.dwThesholdPowerSpectrum = 42;
 
             byte[] byBuffer = new byte[Prog.dwBufferSize];
@@ -39,6 +39,7 @@ namespace EVDARIA.Tests
             Assert.Equal(2, Back.PreFilterParameter.m_FilterList.Count);
             Assert.IsType<CFilterRemoveInvalidData>(Back.PreFilterParameter.m_FilterList[0]);
             Assert.Equal(5, Back.PreFilterParameter.m_FilterList[1].m_nFilterLengthX);
+            Assert.Equal(MeasurementPreFilterType.Median, Back.PreFilterParameter.m_FilterList[1].m_Type);
             Assert.Equal(42u, Back.dwThesholdPowerSpectrum);
         }
 

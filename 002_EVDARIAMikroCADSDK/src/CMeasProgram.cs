@@ -168,10 +168,12 @@ namespace EVDARIA.MikroCADSDK
                 case MeasurementPreFilterType.Median:
                 case MeasurementPreFilterType.RemovePeaks:
                     // These types only need to be a CFilterData; the object's own class is not
-                    // checked against FilterType.
+                    // checked against FilterType. The copy takes the type the call names.
                     if (!(Parameter is CFilterData))
                         return (int)Result.ErrorFilterParameterInconsistent;
                     Par = (Parameter as CFilterData).Assign();
+                    if (Par != null)
+                        Par.m_Type = FilterType;
                     break;
                 default: return (int)Result.ErrorFilterParameterInconsistent;
             }

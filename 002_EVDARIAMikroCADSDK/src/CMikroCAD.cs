@@ -131,6 +131,7 @@ namespace EVDARIA.MikroCADSDK
 				m_Events.Deinitialize();
 			}
 			CMeasurementImport.Deinitialize();
+			m_bInitialized = false;
 		}
 
 		public SensorTypeID TypeID {
