@@ -213,12 +213,17 @@ namespace EVDARIA.Tests
         [InlineData(SensorTypeID.DSP, "SpinEdit_CamShutter")]
         [InlineData(SensorTypeID.AlligatorPylonGigE, "ComboBoxEdit_GPIOLED1_0")]
         [InlineData(SensorTypeID.AlligatorVimba, "ComboBoxEdit_GPIOLED1_0")]
-        public void ReadOnlyStaysReadOnlyAfterLoading(SensorTypeID TypeID, string stEditor)
+        public void ReadOnlyStaysReadOnlyAfterLoadingAndSavesTheParametersUnchanged(SensorTypeID TypeID, string stEditor)
         {
             Host A = NewHost(TypeID, bReadOnly: true);
             A.Run(InitParameterAction.LoadInitParameterFromSensor);
             Assert.False(A.Find<SpinEdit>("SpinEdit_CamShutter").Enabled);
             Assert.False(A.Find<Control>(stEditor).Enabled);
+            // Every parameter the sensor holds stays as it was, the GPIO values of the disabled pickers too
+            string stFile = Path.Combine(m_stDir, "initparam_" + (int)TypeID + ".bin");
+            byte[] byBefore = File.ReadAllBytes(stFile);
+            Assert.Equal(new[] { Text("ST_SUCCESS_TRANSFERRED") }, A.Run(InitParameterAction.SaveInitParameterToSensor, MessageID.InfoMessage));
+            Assert.Equal(byBefore, File.ReadAllBytes(stFile));
         }
     }
 }

@@ -99,7 +99,9 @@ namespace EVDARIA.MikroCADTools
                     stErrorText = m_SensorCtrl.SetParameter();
                     break;
                 case InitParameterAction.SaveInitParameterToSensor:
-                    stErrorText = m_SensorCtrl.GetParameter();
+                    // Read-only: the disabled fields are not read back (a disabled GPIO picker reads as
+                    // unset), so the set is saved as it was loaded
+                    stErrorText = m_bReadOnly ? "" : m_SensorCtrl.GetParameter();
                     if (stErrorText != "")
                     {
                         break;
@@ -116,7 +118,7 @@ namespace EVDARIA.MikroCADTools
                     stErrorText = m_SensorCtrl.SetParameter();
                     break;
                 case InitParameterAction.GetParameter:
-                    stErrorText = m_SensorCtrl.GetParameter();
+                    stErrorText = m_bReadOnly ? "" : m_SensorCtrl.GetParameter();
                     break;
             }
             // SetParameter gibt die Felder wieder frei
