@@ -225,5 +225,31 @@ namespace EVDARIA.Tests
             Assert.Equal(new[] { Text("ST_SUCCESS_TRANSFERRED") }, A.Run(InitParameterAction.SaveInitParameterToSensor, MessageID.InfoMessage));
             Assert.Equal(byBefore, File.ReadAllBytes(stFile));
         }
+
+        [Theory]
+        [InlineData(SensorTypeID.AlligatorPylonGigE, "Mono12")]
+        [InlineData(SensorTypeID.AlligatorVimba, "Mono16")]
+        public void ThePixelFormatStoredIsShownAndKeptWhenAFormatBeforeItIsNotOffered(SensorTypeID TypeID, string stShown)
+        {
+            Host A = NewHost(TypeID);
+            A.Run(InitParameterAction.LoadInitParameterFromSensor);
+            // Format 1 is not offered, format 2 is stored
+            CMikroCADInitialParameterSet Set = A.SDK.InitialParameter;
+            if (TypeID == SensorTypeID.AlligatorVimba)
+            {
+                Set.EnumGetParameter(MikroCADInitialParameterID.CameraPixelFormatAvailable).m_EnumList[1].m_stValue = "";
+                Set.EnumGetParameter(MikroCADInitialParameterID.CameraPixelFormatAvailable).m_nValue = 2;
+            }
+            else
+            {
+                Set.bArrGetParameter(MikroCADInitialParameterID.CameraPixelFormatAvailable).m_bValueList[1] = false;
+                Set.nGetParameter(MikroCADInitialParameterID.CameraPixelFormat).m_nValue = 2;
+            }
+            Assert.Empty(A.Run(InitParameterAction.SetParameter));
+            Assert.Equal(stShown, A.Find<ComboBoxEdit>("ComboBoxEdit_CamPixelFormat").Text);
+            Assert.Empty(A.Run(InitParameterAction.GetParameter));
+            Assert.Equal(2, (TypeID == SensorTypeID.AlligatorVimba) ? Set.EnumGetParameter(MikroCADInitialParameterID.CameraPixelFormatAvailable).m_nValue
+                                                                     : Set.nGetParameter(MikroCADInitialParameterID.CameraPixelFormat).m_nValue);
+        }
     }
 }

@@ -322,11 +322,12 @@ namespace EVDARIA.MikroCADTools
                         // Setting SelectedIndex on an empty list would be out of range.
                         if (ComboBoxEdit_CamPixelFormat.Properties.Items.Count > 0)
                         {
-                            // A stored value outside the combo's item range falls back to the
-                            // first entry rather than leaving the selection undefined.
-                            if (nPara.m_nValue >= 0 && nPara.m_nValue < ComboBoxEdit_CamPixelFormat.Properties.Items.Count)
+                            // The stored format is at the number of available formats before it;
+                            // a format that is not available falls back to the first entry rather
+                            // than leaving the selection undefined.
+                            if (tempPara != null && nPara.m_nValue >= 0 && nPara.m_nValue < tempPara.m_bValueList.Count && nPara.m_nValue < 27 && tempPara.m_bValueList[nPara.m_nValue])
                             {
-                                ComboBoxEdit_CamPixelFormat.SelectedIndex = nPara.m_nValue;
+                                ComboBoxEdit_CamPixelFormat.SelectedIndex = tempPara.m_bValueList.Take(nPara.m_nValue).Count(b => b);
                             }
                             else
                             {

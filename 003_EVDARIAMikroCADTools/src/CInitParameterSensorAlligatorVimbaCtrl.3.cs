@@ -229,11 +229,11 @@ namespace EVDARIA.MikroCADTools
                             // Entries with empty text are not added to the combo box.
                             if (EnumValue.m_EnumList[i].m_stValue != "")
                             {
-                                // Remembers the list position of the entry whose numeric value
+                                // Remembers the combo position of the entry whose numeric value
                                 // matches the current value, so the combo box opens on the current
                                 // setting.
                                 if (EnumValue.m_EnumList[i].m_nValue == EnumValue.m_nValue)
-                                    nSelIdx = i;
+                                    nSelIdx = ComboBoxEdit_Format7Mode.Properties.Items.Count;
                                 ComboBoxEdit_Format7Mode.Properties.Items.Add(EnumValue.m_EnumList[i].m_stValue);
                             }
                         }
@@ -272,7 +272,7 @@ namespace EVDARIA.MikroCADTools
                             if (EnumValue.m_EnumList[i].m_stValue != "")
                             {
                                 if (EnumValue.m_EnumList[i].m_nValue == EnumValue.m_nValue)
-                                    nSelIdx = i;
+                                    nSelIdx = ComboBoxEdit_CamPixelFormat.Properties.Items.Count;
                                 ComboBoxEdit_CamPixelFormat.Properties.Items.Add(EnumValue.m_EnumList[i].m_stValue);
                             }
                         }
@@ -511,8 +511,8 @@ namespace EVDARIA.MikroCADTools
                             Error += ",";
                         Error += "CameraFormat7Mode";
                     }
-                    else if (ComboBoxEdit_Format7Mode.SelectedIndex >= 0 && ComboBoxEdit_Format7Mode.SelectedIndex < EnumValue.m_EnumList.Count)
-                        EnumValue.m_nValue = EnumValue.m_EnumList[ComboBoxEdit_Format7Mode.SelectedIndex].m_nValue;
+                    else if (ComboBoxEdit_Format7Mode.SelectedIndex >= 0 && ComboBoxEdit_Format7Mode.SelectedIndex < EnumValue.m_EnumList.FindAll(E => E.m_stValue != "").Count)
+                        EnumValue.m_nValue = EnumValue.m_EnumList.FindAll(E => E.m_stValue != "")[ComboBoxEdit_Format7Mode.SelectedIndex].m_nValue;
                 }
 
                 if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraPixelFormatAvailable))
@@ -525,8 +525,8 @@ namespace EVDARIA.MikroCADTools
                             Error += ",";
                         Error += "CameraPixelFormat";
                     }
-                    else if (ComboBoxEdit_CamPixelFormat.SelectedIndex >= 0 && ComboBoxEdit_CamPixelFormat.SelectedIndex < EnumValue.m_EnumList.Count)
-                        EnumValue.m_nValue = EnumValue.m_EnumList[ComboBoxEdit_CamPixelFormat.SelectedIndex].m_nValue;
+                    else if (ComboBoxEdit_CamPixelFormat.SelectedIndex >= 0 && ComboBoxEdit_CamPixelFormat.SelectedIndex < EnumValue.m_EnumList.FindAll(E => E.m_stValue != "").Count)
+                        EnumValue.m_nValue = EnumValue.m_EnumList.FindAll(E => E.m_stValue != "")[ComboBoxEdit_CamPixelFormat.SelectedIndex].m_nValue;
                 }
 
                 if (m_InitialParameterSet.ParameterAvailable(MikroCADInitialParameterID.CameraPacketSize))
@@ -630,7 +630,7 @@ namespace EVDARIA.MikroCADTools
                         if (EnumValue.m_EnumList[i].m_stValue != "")
                         {
                             if (EnumValue.m_EnumList[i].m_nValue == EnumValue.m_nValue)
-                                nSelIdx = i;
+                                nSelIdx = ComboBoxEdit_CameraTriggerActivation.Properties.Items.Count;
                             ComboBoxEdit_CameraTriggerActivation.Properties.Items.Add(EnumValue.m_EnumList[i].m_stValue);
                         }
                     }

@@ -52,11 +52,12 @@ namespace EVDARIA.MikroCADTools
 					{
 						// An index outside the enum list, including -1 when nothing is selected,
 						// leaves the stored value unchanged and adds no error.
-						if (ComboBoxEdit_CameraTriggerActivation.SelectedIndex >= 0 && ComboBoxEdit_CameraTriggerActivation.SelectedIndex < Par2.m_EnumList.Count)
+						if (ComboBoxEdit_CameraTriggerActivation.SelectedIndex >= 0 && ComboBoxEdit_CameraTriggerActivation.SelectedIndex < Par2.m_EnumList.FindAll(E => E.m_stValue != "").Count)
 						{
-							// The combo box index maps to a position in the enum list, and the
-							// list entry's own value is stored rather than the index itself.
-							Par2.m_nValue = Par2.m_EnumList[ComboBoxEdit_CameraTriggerActivation.SelectedIndex].m_nValue;
+							// The combo box index maps to a position among the enum entries with
+							// text (those the combo shows), and the entry's own value is stored
+							// rather than the index itself.
+							Par2.m_nValue = Par2.m_EnumList.FindAll(E => E.m_stValue != "")[ComboBoxEdit_CameraTriggerActivation.SelectedIndex].m_nValue;
 						}
 					}
 				}
