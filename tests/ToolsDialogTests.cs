@@ -149,6 +149,74 @@ namespace EVDARIA.Tests
         }
 
         [Fact]
+        public void ConfigurationCtrlSendsTheFileSavedAfterInitWhenSelected()
+        {
+            // a_dsp.mcc is of another type; cfgB holds the sensor's programs (none), cfgA one more.
+            CMikroCAD SDK = new CMikroCAD();
+            Assert.Equal(0, SDK.InitializeSensor(1001));
+            Assert.Equal(0, SDK.SensorConfigurationInitialize());
+            Assert.Equal(0, SDK.SensorConfigurationWriteFileHeaderData(new CConfigurationHeader { m_SensorTypeID = SensorTypeID.DSP }));
+            Assert.Equal(0, SDK.SensorConfigurationWriteToFile(m_stCfgDir + "a_dsp.mcc", false));
+            List<string> Messages = new List<string>();
+            CConfigurationCtrl Ctrl = CreateConfig("1001", SensorTypeID.AlligatorPylonGigE, SDK, Messages);
+            Click(Ctrl, "SimpleButton_Init");
+            SaveToFile(Ctrl, "cfgB");
+            SDK.MeasProgramSet.AddMeasurementProgram("OnlyInA");
+            Assert.Equal(0, SDK.SensorConfigurationWriteToSensor(ConfigDataTransferMode.MeasProgramSet));
+            SaveToFile(Ctrl, "cfgA");
+            ListBoxControl Files = Find<ListBoxControl>(Ctrl, "ListBoxControl_AvailableCfgFiles");
+            Assert.Equal(new object[] { "a_dsp", "cfgA", "cfgB" }, Files.Items.Cast<object>());
+            Assert.Equal("a_dsp", Files.SelectedItem);
+            Files.SelectedIndex = 2;
+            Find<CheckEdit>(Ctrl, "CheckEdit_MeasProg").Checked = true;
+            AnswerMessageBox(DialogResult.Yes, new List<string>());
+            Click(Ctrl, "SimpleButton_ToSensor");
+            Assert.Equal(0, SDK.GetNumPredefinedMeasParameterSets());
+            CConfigurationCtrl.Destroy(Ctrl);
+            GC.KeepAlive(SDK);
+        }
+
+        [Fact]
+        public void ConfigurationCtrlSendsTheFilesCalibrationOnlyWhenTicked()
+        {
+            CMikroCAD SDK = new CMikroCAD();
+            List<string> Messages = new List<string>();
+            CConfigurationCtrl Ctrl = CreateConfig("1001", SensorTypeID.AlligatorPylonGigE, SDK, Messages);
+            ListBoxControl Files = Find<ListBoxControl>(Ctrl, "ListBoxControl_AvailableCfgFiles");
+            Action<int, bool> Send = (nIndex, bCalib) =>
+            {
+                Files.SelectedIndex = nIndex;
+                Find<CheckEdit>(Ctrl, "CheckEdit_MeasProg").Checked = !bCalib;
+                Find<CheckEdit>(Ctrl, "CheckEdit_Calib").Checked = bCalib;
+                AnswerMessageBox(DialogResult.Yes, new List<string>());
+                Click(Ctrl, "SimpleButton_ToSensor");
+                Assert.Equal("ITransferred.", Messages.Last());
+            };
+            Func<float> SensorFocalLength = () =>
+            {
+                Assert.Equal(0, SDK.SensorConfigurationReadFromSensor(ConfigDataTransferMode.Calibration));
+                return SDK.SimpleCalibParameter.m_Optic.m_fFocalLengthProj;
+            };
+            Click(Ctrl, "SimpleButton_Init");
+            SaveToFile(Ctrl, "a");
+            CSimpleCalibParameter Par = new CSimpleCalibParameter();
+            SDK.GetSimpleCalibrationParameter(Par);
+            Par.m_Optic.m_fFocalLengthProj = 30;
+            SDK.SetSimpleCalibrationParameter(Par);
+            Assert.Equal(0, SDK.SimpleCalibrationToSensor());
+            // a holds focal length 20; unticked it leaves the sensor's 30, which b then holds.
+            Send(0, false);
+            SaveToFile(Ctrl, "b");
+            Assert.Equal(30, SensorFocalLength());
+            Send(0, true);
+            Assert.Equal(20, SensorFocalLength());
+            Send(1, true);
+            Assert.Equal(30, SensorFocalLength());
+            CConfigurationCtrl.Destroy(Ctrl);
+            GC.KeepAlive(SDK);
+        }
+
+        [Fact]
         public void ConfigurationCtrlInitRejectsAWrongSensorNumberOrType()
         {
             CMikroCAD SDK = new CMikroCAD();

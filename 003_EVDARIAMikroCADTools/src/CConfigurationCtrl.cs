@@ -372,13 +372,18 @@ namespace EVDARIA.MikroCADTools
             {
                 if (Directory.Exists(LabelControl_ShowCFGFileDir.Text))
                 {
-                    int nCount = m_SDK.SensorConfigurationListConfigFiles(LabelControl_ShowCFGFileDir.Text, m_TypeID);
+                    int nCount = m_SDK.SensorConfigurationListAllConfigFiles(LabelControl_ShowCFGFileDir.Text);
                     for (int i = 0; i < nCount; i++)
                     {
-                        ListBoxControl_AvailableCfgFiles.Items.Add(m_SDK.SensorConfigurationGetConfigFileName(i));
+                        ListBoxControl_AvailableCfgFiles.Items.Add(Path.GetFileNameWithoutExtension(m_SDK.SensorConfigurationGetConfigFileName(i)));
                     }
                 }
             }
+            if (ListBoxControl_AvailableCfgFiles.Items.Count > 0)
+            {
+                ListBoxControl_AvailableCfgFiles.SelectedIndex = 0;
+            }
+            SimpleButton_ToSensor.Enabled = (ListBoxControl_AvailableCfgFiles.Items.Count > 0);
         }
 
         private bool FromSensor()
@@ -408,6 +413,14 @@ namespace EVDARIA.MikroCADTools
                     if ((m_Message != null) && (m_LanguageAdmin != null))
                     {
                         m_Message(MessageID.ErrorMessage, m_LanguageAdmin.GetString("ST_ERROR_READ_MEAS_PROG_SET"));
+                    }
+                    return false;
+                }
+                if (m_SDK.SensorConfigurationReadFromSensor(ConfigDataTransferMode.Calibration) != (int)ResultID.Ok)
+                {
+                    if ((m_Message != null) && (m_LanguageAdmin != null))
+                    {
+                        m_Message(MessageID.ErrorMessage, m_LanguageAdmin.GetString("ST_ERROR_DATA_TRANSFER"));
                     }
                     return false;
                 }
@@ -493,7 +506,7 @@ namespace EVDARIA.MikroCADTools
                 }
                 return false;
             }
-            if (m_SDK.SensorConfigurationReadFromFile(stFileName, false) != (int)ResultID.Ok)
+            if (m_SDK.SensorConfigurationReadFromFile(stFileName, true) != (int)ResultID.Ok)
             {
                 if ((m_Message != null) && (m_LanguageAdmin != null))
                 {
@@ -506,7 +519,7 @@ namespace EVDARIA.MikroCADTools
 
         private bool ToFile(string stFileName)
         {
-            int hResult = m_SDK.SensorConfigurationWriteToFile(stFileName, false);
+            int hResult = m_SDK.SensorConfigurationWriteToFile(stFileName, true);
             if (hResult != (int)ResultID.Ok)
             {
                 if ((m_Message != null) && (m_LanguageAdmin != null))
@@ -545,6 +558,7 @@ namespace EVDARIA.MikroCADTools
                     }
                 }
                 LabelControl_ShowCFGFileDir.Text = m_stConfigDirectoryName = stText;
+                ListAvailableCfgFiles();
             }
         }
 
@@ -644,6 +658,7 @@ namespace EVDARIA.MikroCADTools
             {
                 if (ToFile(stFileName))
                 {
+                    ListAvailableCfgFiles();
                     if ((m_Message != null) && (m_LanguageAdmin != null))
                     {
                         m_Message(MessageID.InfoMessage, m_LanguageAdmin.GetString("ST_SUCCESS_TRANSFERRED"));
