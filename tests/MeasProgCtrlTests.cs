@@ -243,6 +243,19 @@ namespace EVDARIA.Tests
             SaveNewLoad(Ctrl);
             Assert.Equal("Beta", m_SDK.GetDefaultMeasProgramName());
             Assert.Equal(new uint[] { 99, 77, 44 }, new[] { "Beta", "Alpha", "Gamma" }.Select(n => Program(n).dwThesholdPowerSpectrum));
+
+            // The default edited stays in front, though another program still equals it as it was.
+            AddProgram(Ctrl, "Delta");
+            Programs(Ctrl).SelectedIndex = 0;
+            Threshold(Ctrl, 11);
+            Ctrl.Execute(MeasProgramAction.GetParameter);
+            Assert.Equal(new[] { "Beta", "Alpha", "Gamma", "Delta" }, SetOrder());
+            AddProgram(Ctrl, "Epsilon");
+            Programs(Ctrl).SelectedIndex = 0;
+            Threshold(Ctrl, 12);
+            SaveNewLoad(Ctrl);
+            Assert.Equal(new[] { "Beta", "Alpha", "Gamma", "Delta", "Epsilon" }, Items(Ctrl, "ListBoxControl_AvailableMP"));
+            Assert.Equal(12u, Program("Beta").dwThesholdPowerSpectrum);
             CMeasProgCtrl.Destroy(Ctrl);
         }
 

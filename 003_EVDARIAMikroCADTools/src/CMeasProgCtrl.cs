@@ -267,10 +267,8 @@ namespace EVDARIA.MikroCADTools
             {
                 if (m_ProgramSet != null)
                 {
-                    // Brings the default program to index 0 before saving, so the copy below takes
-                    // the current default.
-                    m_ProgramSet.DefaultMeasProgToFront();
-
+                    // The front program is the default shown in the list; the copy below takes it
+                    // as edited, so the set keeps the list's order.
                     if (m_ProgramSet.nNumMeasPrograms > 0)
                     {
                         // Index -1 addresses the separate default slot of the set, not an entry of
@@ -404,8 +402,6 @@ namespace EVDARIA.MikroCADTools
                 // make sure that present default measurement program is up-to-date ...
                 if (m_ProgramSet != null)
                 {   // update default measurement program in Set -----
-                    m_ProgramSet.DefaultMeasProgToFront();
-
                     if (m_ProgramSet.nNumMeasPrograms > 0)
                     {
                         // Same sync as before a save, but the slot at -1 keeps its own name
