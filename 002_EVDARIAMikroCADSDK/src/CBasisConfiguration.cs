@@ -65,7 +65,7 @@ namespace EVDARIA.MikroCADSDK
                 uint dwTemp = 0;
                 dwTemp = BitConverter.ToUInt32(abyBuffer, nCurrIndex);
                 nCurrIndex += sizeof(uint);
-                // Out-of-range projector driver values from the native layer fall back to Common,
+                // Out-of-range projector driver values from the native layer fall back to Alligator,
                 // so the cast below always yields a defined member.
                 if (dwTemp <= (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.None) dwTemp = (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Alligator;
                 if (dwTemp >= (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Last) dwTemp = (uint)EVDARIA.MikroCADSDK.ProjectorDriverTypeID.Alligator;
@@ -73,8 +73,8 @@ namespace EVDARIA.MikroCADSDK
 
                 dwTemp = BitConverter.ToUInt32(abyBuffer, nCurrIndex);
                 nCurrIndex += sizeof(uint);
-                // Values at or below None map to PtGrey, values at or beyond Last map to
-                // ProPhotoRetro.
+                // Values at or below None map to Pylon1394, values at or beyond Last map to
+                // Vimba.
                 if (dwTemp <= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.None) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Pylon1394;
                 if (dwTemp >= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Last) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Vimba;
                 m_CameraDriverTypeID = (EVDARIA.MikroCADSDK.CameraDriverTypeID)dwTemp;

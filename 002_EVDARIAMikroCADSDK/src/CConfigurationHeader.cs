@@ -280,7 +280,7 @@ namespace EVDARIA.MikroCADSDK
 
                 UInt32 dwTemp = BitConverter.ToUInt32(byBuffer, nIndex);
                 nIndex += sizeof(UInt32);
-                // Unknown sensor types become MikroCAD1; the same clamp is used on write, so both
+                // Unknown sensor types become DSP; the same clamp is used on write, so both
                 // sides agree.
                 if (dwTemp < (uint)EVDARIA.MikroCADSDK.SensorTypeID.DSP || dwTemp >= (uint)EVDARIA.MikroCADSDK.SensorTypeID.Last) dwTemp = (UInt32)EVDARIA.MikroCADSDK.SensorTypeID.DSP;
                 m_SensorTypeID = (EVDARIA.MikroCADSDK.SensorTypeID)dwTemp;
@@ -290,7 +290,7 @@ namespace EVDARIA.MikroCADSDK
 
                 dwTemp = BitConverter.ToUInt32(byBuffer, nIndex);
                 nIndex += sizeof(UInt32);
-                // A mode of None or out of range is stored and read as Manual.
+                // A mode of None or out of range is stored and read as Simple.
                 if (dwTemp == (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.None || dwTemp >= (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.Last) dwTemp = (UInt32)EVDARIA.MikroCADSDK.CalibrationMode.Simple;
                 m_CalibrationMode = (EVDARIA.MikroCADSDK.CalibrationMode)dwTemp;
 
@@ -318,8 +318,8 @@ namespace EVDARIA.MikroCADSDK
 
                 dwTemp = BitConverter.ToUInt32(byBuffer, nIndex);
                 nIndex += sizeof(uint);
-                // Camera driver clamping matches CBasisConfiguration: low values become PtGrey,
-                // high values ProPhotoRetro.
+                // Camera driver clamping matches CBasisConfiguration: low values become Pylon1394,
+                // high values Vimba.
                 if (dwTemp <= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.None) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Pylon1394;
                 if (dwTemp >= (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Last) dwTemp = (uint)EVDARIA.MikroCADSDK.CameraDriverTypeID.Vimba;
                 m_CameraDriverTypeID = (EVDARIA.MikroCADSDK.CameraDriverTypeID)dwTemp;

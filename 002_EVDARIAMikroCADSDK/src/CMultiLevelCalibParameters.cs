@@ -167,8 +167,7 @@ namespace EVDARIA.MikroCADSDK
             {
                 m_bUsePreFilter = (byBuffer[nCurrIndex++] == 0 ? false : true);
                 uint dwFilterDirection = (uint)BitConverter.ToUInt32(byBuffer, nCurrIndex); nCurrIndex += sizeof(UInt32);
-                // Unlike the other enums here, this clamps to Last itself, so Last can end up
-                // stored in the field.
+                // Values beyond the last direction are clamped to XY.
                 if (dwFilterDirection > (uint)FilterDirection.XY) dwFilterDirection = (uint)FilterDirection.XY;
                 m_FilterDirection = (FilterDirection)dwFilterDirection;
                 m_dwNumRepetition = (uint)BitConverter.ToUInt32(byBuffer, nCurrIndex); nCurrIndex += sizeof(UInt32);

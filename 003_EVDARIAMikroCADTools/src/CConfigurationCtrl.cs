@@ -83,8 +83,7 @@ namespace EVDARIA.MikroCADTools
                     // read, the number stays empty and InitializeSensor rejects it.
                     m_stScannerNumber = Settings.m_stScannerNumber;
                     m_TypeID = Settings.m_ScannerTypeID;
-                    // Only this constructor puts the directory into the label, and file saving and
-                    // ListAvailableCfgFiles read the label's text.
+                    // File saving and ListAvailableCfgFiles read the label's text.
                     LabelControl_ShowCFGFileDir.Text = m_stConfigDirectoryName = Settings.m_stConfigDirectoryName;
                 }
             }
@@ -130,8 +129,8 @@ namespace EVDARIA.MikroCADTools
                 }
                 return false;
             }
-            // This range check depends on the enum order: every value from UnknownDSP to
-            // UnknownAlligator_Vimba counts as valid. Adding a member inside or outside that span
+            // This range check depends on the enum order: every value from DSP to
+            // AlligatorVimba counts as valid. Adding a member inside or outside that span
             // changes which types are accepted, and the switch below gives a label only for four
             // of them.
             if ((m_TypeID < SensorTypeID.DSP) || (m_TypeID > SensorTypeID.AlligatorVimba))

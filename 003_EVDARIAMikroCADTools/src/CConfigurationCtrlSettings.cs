@@ -41,8 +41,8 @@ namespace EVDARIA.MikroCADTools
             m_stConfigDirectoryName = ConfigSetupIniFile.ReadString("SETUP", "ConfigDirectoryName", System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\");
             m_stScannerNumber = ConfigSetupIniFile.ReadString("SETUP", "ScannerNumber", "");
             int nScannerType = ConfigSetupIniFile.ReadInteger("SETUP", "ScannerType", 0);
-            // Clamps the stored type into [MikroCAD, REM - 1] so an out-of-range or missing value
-            // still maps to a sensor model; REM itself is excluded as an upper bound.
+            // Clamps the stored type into [DSP, Last - 1] so an out-of-range or missing value
+            // still maps to a sensor model; Last itself is excluded as an upper bound.
             if (nScannerType < (int)SensorTypeID.DSP)
                 nScannerType = (int)SensorTypeID.DSP;
             if (nScannerType >= (int)SensorTypeID.Last)

@@ -181,8 +181,8 @@ namespace EVDARIA.MikroCADTools
                 else
                 {
                     CheckEdit_Texture.Checked = IPValueType.m_bUse;
-                    // Combo index 1 stands for AdditionalTextureOverlay, and every other mode
-                    // shows as index 0. GetParameter maps index 0 back to DefaultTextureBlend, so
+                    // Combo index 1 stands for ProjectColor, and every other mode
+                    // shows as index 0. GetParameter maps index 0 back to ProjectGray, so
                     // the item order in the combo must match this mapping.
                     ComboBoxEdit_TextureMode.SelectedIndex = IPValueType.m_TextureMode == TextureMode.ProjectColor ? 1 : 0;
                     if (IPValueType.m_dwWaitingTime < 0)
@@ -292,8 +292,8 @@ namespace EVDARIA.MikroCADTools
                 else
                 {
                     IPValueType.m_bUse = CheckEdit_Texture.Checked;
-                    // Only index 1 gives AdditionalTextureOverlay. Index 0, or no selection, gives
-                    // DefaultTextureBlend.
+                    // Only index 1 gives ProjectColor. Index 0, or no selection, gives
+                    // ProjectGray.
                     IPValueType.m_TextureMode = (ComboBoxEdit_TextureMode.SelectedIndex == 1 ? TextureMode.ProjectColor : TextureMode.ProjectGray);
                     // The spin edits are integer only, so the cast to uint keeps the whole value
                     // as shown.

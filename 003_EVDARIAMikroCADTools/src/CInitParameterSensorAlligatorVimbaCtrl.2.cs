@@ -105,7 +105,7 @@ namespace EVDARIA.MikroCADTools
         else
         {
           // Unlike the other parameters, texture is written without a ParameterAvailable check.
-          // The mode is always set to Camera, whatever the dialog shows.
+          // The mode is always set to ProjectGray, whatever the dialog shows.
           tmptexture.m_bUse = CheckEdit_Texture.Checked;
           tmptexture.m_TextureMode = TextureMode.ProjectGray;
 

@@ -598,7 +598,7 @@ namespace EVDARIA.MikroCADTools
                             stItem += m_LanguageAdmin.GetString("ST_MEAS_PROG_FILTER_SIZE_X") + FD.m_nFilterLengthX + ", ";
                             stItem += m_LanguageAdmin.GetString("ST_MEAS_PROG_FILTER_SIZE_Y") + FD.m_nFilterLengthY + ", ";
                             string stDir = m_LanguageAdmin.GetString("ST_MEAS_PROG_FILTER_DIR_BOTH");
-                            // Any direction other than LINE or COLUMN counts as both directions.
+                            // Any direction other than X or Y counts as both directions.
                             switch (FD.m_Direction)
                             {
                                 case FilterDirection.X:
