@@ -104,11 +104,11 @@ namespace EVDARIA.CuttingToolsSDK
             m_dScaleY = dScaleY;
             m_dScaleZ = dScaleZ;
             // Initialization succeeds only when both sizes are at least 2 and every scale exceeds
-            // 1e-10. Zero, negative or NaN scales therefore fail, even though the parameter docs
-            // describe a negative scale as permuting the axes. The fields are assigned before the
-            // check, so a failed call still overwrites the sizes and scales and leaves
-            // m_bInitialized false.
-            return m_bInitialized = ((m_nSizeX >= 2) && (m_nSizeY >= 2) && (m_dScaleX > 0.0000000001) && (m_dScaleY > 0.0000000001) && (m_dScaleZ > 0.0000000001));
+            // 1e-10, the profile scale being taken by magnitude. Zero or NaN scales therefore fail,
+            // as do negative slice or height scales; a negative profile scale permutes the axes.
+            // The fields are assigned before the check, so a failed call still overwrites the
+            // sizes and scales and leaves m_bInitialized false.
+            return m_bInitialized = ((m_nSizeX >= 2) && (m_nSizeY >= 2) && (m_dScaleX > 0.0000000001) && (Math.Abs(m_dScaleY) > 0.0000000001) && (m_dScaleZ > 0.0000000001));
         }
 
 
