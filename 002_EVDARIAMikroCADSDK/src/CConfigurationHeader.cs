@@ -538,7 +538,7 @@ namespace EVDARIA.MikroCADSDK
                 {
                     // The slot is always filled completely so the next field starts at its fixed
                     // offset.
-                    byBuffer[nIndex++] = nCharIndex < stText.Length ? (byte)stText[nCharIndex] : (byte)0;
+                    byBuffer[nIndex++] = stText != null && nCharIndex < stText.Length ? (byte)stText[nCharIndex] : (byte)0;
                 }
             }
             catch
