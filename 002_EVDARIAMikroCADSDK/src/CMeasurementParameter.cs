@@ -134,7 +134,7 @@ namespace EVDARIA.MikroCADSDK
         #endregion
         #region Methoden
         /// <summary>
-        /// Items are added by reference, not copied, so the new object shares its item instances
+        /// Items are copied through their own Assign, so the new object shares no item instances
         /// with this one. Null items are skipped.
         /// </summary>
         public override CMeasurementParameter Assign()
@@ -150,7 +150,7 @@ namespace EVDARIA.MikroCADSDK
                 {
                     foreach (CMeasurementParameterPhaseShiftItem Item in this.m_PhaseShiftList)
                     {
-                        if (Item != null) Par.m_PhaseShiftList.Add(Item);
+                        if (Item != null) Par.m_PhaseShiftList.Add(Item.Assign());
                     }
                 }
             }
