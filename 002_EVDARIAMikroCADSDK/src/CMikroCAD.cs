@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 
 namespace EVDARIA.MikroCADSDK
 {
@@ -19,11 +20,14 @@ namespace EVDARIA.MikroCADSDK
 		}
 
 		/// <summary>
-		/// The finalizer releases the native session and events; Deinitialize can therefore run on
+		/// The finalizer releases the native session and events only if this instance opened the
+		/// latest session and it was not released since; Deinitialize can therefore run on
 		/// the finalizer thread as well as from user code.
 		/// </summary>
 		~CMikroCAD() {
-			Deinitialize();
+			if (m_nSession != 0 && m_nSession == Volatile.Read(ref s_nSession)) {
+				Deinitialize();
+			}
 		}
 
 		public void SetProgramPath(string stProgramPath) {
@@ -94,6 +98,7 @@ namespace EVDARIA.MikroCADSDK
 			if (m_InitialParameter == null || m_MeasProgramSet == null || m_Events == null) {
 				return (int)ErrorCodes.ERRMDL_UNDEFINEDOBJECT;
 			}
+			m_nSession = Interlocked.Increment(ref s_nSession);
 			int nRet = CMeasurementImport.Initialize(dwSensorNo, OperatingMode);
 			if (nRet == (int)ErrorCodes.ERRMDL_NOERROR) {
 				// Camera size, projector size and scale are read only after a successful native
@@ -130,6 +135,7 @@ namespace EVDARIA.MikroCADSDK
 			if (m_Events != null) {
 				m_Events.Deinitialize();
 			}
+			Interlocked.Increment(ref s_nSession);
 			CMeasurementImport.Deinitialize();
 			m_bInitialized = false;
 		}
@@ -1289,6 +1295,9 @@ namespace EVDARIA.MikroCADSDK
 				CMeasurementImport.EnableUserDefinedParameterSet(value);
 			}
 		}
+
+		static int s_nSession;
+		int m_nSession;
 
 		bool m_bInitialized;
 		public bool bInitialized {
