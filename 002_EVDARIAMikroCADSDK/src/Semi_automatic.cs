@@ -345,6 +345,7 @@ namespace EVDARIA.MikroCADSDK
 				m_nNumAddPlanes = Par.m_nNumAddPlanes;
 				m_PositionToCamera = Par.m_PositionToCamera;
 				m_bNumGridLinesLess25 = Par.m_bNumGridLinesLess25;
+				m_CalibrationMeasProgram = Par.m_CalibrationMeasProgram;
 			}
 		}
 
@@ -352,7 +353,7 @@ namespace EVDARIA.MikroCADSDK
 		{
 			if (Par == null)
 				return false;
-			return m_CalType == Par.m_CalType && m_nNumAddPlanes == Par.m_nNumAddPlanes && m_PositionToCamera == Par.m_PositionToCamera && m_bNumGridLinesLess25 == Par.m_bNumGridLinesLess25;
+			return m_CalType == Par.m_CalType && m_nNumAddPlanes == Par.m_nNumAddPlanes && m_PositionToCamera == Par.m_PositionToCamera && m_bNumGridLinesLess25 == Par.m_bNumGridLinesLess25 && m_CalibrationMeasProgram == Par.m_CalibrationMeasProgram;
 		}
 
 		/// <summary>
