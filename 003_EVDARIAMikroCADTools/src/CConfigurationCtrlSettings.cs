@@ -36,9 +36,9 @@ namespace EVDARIA.MikroCADTools
             if (ConfigSetupIniFile == null)
                 return false;
 
-            // The fallback here is the bare executable folder, while SetDefaults uses its Config
-            // subfolder, so a missing key gives a different directory than a fresh object.
-            m_stConfigDirectoryName = ConfigSetupIniFile.ReadString("SETUP", "ConfigDirectoryName", System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\");
+            // The fallback here is the Config subfolder set by SetDefaults, so a missing key gives
+            // the same directory as a fresh object.
+            m_stConfigDirectoryName = ConfigSetupIniFile.ReadString("SETUP", "ConfigDirectoryName", m_stConfigDirectoryName);
             m_stScannerNumber = ConfigSetupIniFile.ReadString("SETUP", "ScannerNumber", "");
             int nScannerType = ConfigSetupIniFile.ReadInteger("SETUP", "ScannerType", 0);
             // Clamps the stored type into [DSP, Last - 1] so an out-of-range or missing value
