@@ -236,7 +236,7 @@ namespace EVDARIA.MikroCADTools
                 // This first saves the pickers into the current step, then redraws them. If the
                 // current index now lies beyond the shortened list, the save is skipped and step 0
                 // is shown.
-                ToComboBox(m_nCurrValueIndex);
+                ToComboBox(m_nCurrValueIndex < m_ValueList.Count ? m_nCurrValueIndex : 0);
             }
         }
 
