@@ -1,6 +1,7 @@
 /* Stand-in for the native cutting-tool evaluation library (CuttingToolsSDK.dll) that the C# part 001 imports.
  * Written from the C# callers only (CCuttingToolsImport.cs, CCuttingTools.cs, CCuttingTools.2.cs); it computes by these
  * simple rules, in mm (x = column * scaleX along a profile, y = row * scaleY, z = height * scaleZ):
+ *  - a negative scaleY permutes the axes: the transposed image is evaluated, with the scales swapped;
  *  - a point is valid when its height is not -32768 and, if camera data is given, its camera value is > 0;
  *  - levelling: least-squares plane a + b*x + c*y over the valid points (521 skips the fit, 522/523 fix b/c to tan of
  *    524/525 degrees), then 528 inverts z and 526/527 limit z to the global/row mean +- 529/2;
@@ -444,6 +445,15 @@ static void trace(void)
 int CuttingTool_Calculate(const short *pz, const short *pc, int nx, int ny, double sx, double sy, double sz)
 {
     if (!pz) return seterr(E_PTR);
+    if (nx >= 2 && ny >= 2 && sy < 0) { /* a negative profile scale permutes the axes: the transposed image is evaluated */
+        size_t n = (size_t)nx * ny;
+        short *tz = malloc(n * sizeof(short)), *tc = pc ? malloc(n * sizeof(short)) : NULL;
+        int r = tz && (tc || !pc) ? 0 : seterr(E_UNKNOWN);
+        FOR(y, r ? 0 : ny) FOR(x, nx) { tz[(size_t)x * ny + y] = pz[(size_t)y * nx + x]; if (tc) tc[(size_t)x * ny + y] = pc[(size_t)y * nx + x]; }
+        if (!r) r = CuttingTool_Calculate(tz, tc, ny, nx, -sy, sx, sz);
+        free(tz); free(tc);
+        return r;
+    }
     if (nx < 2 || ny < 2 || !(sx > 0) || !(sy > 0) || !(sz > 0)) return seterr(E_PARAM);
     clear(0);
     size_t n = (size_t)nx * ny, nv = 0;
