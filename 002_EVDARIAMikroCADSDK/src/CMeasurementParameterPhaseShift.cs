@@ -37,9 +37,8 @@ namespace EVDARIA.MikroCADSDK
 		{
 			//Create a instance of the CMesaurementParameterPhaseShift class.
 			CMeasurementParameterPhaseShift Par = new CMeasurementParameterPhaseShift();
-			// Assign copies item references, not item contents, so the copy and the source share
-			// every CMeasurementParameterPhaseShiftItem; changing an item through one shows in the
-			// other.
+			// Assign copies every CMeasurementParameterPhaseShiftItem through its own Assign, so the
+			// copy and the source share no item.
 			if (Par != null)
 			{
 				Par.m_MeasurementMode = m_MeasurementMode;
@@ -52,7 +51,7 @@ namespace EVDARIA.MikroCADSDK
 						// Null items are skipped, so a copy can be shorter than its source and
 						// then fails IsEqual on the count check.
 						if (Item != null)
-							Par.m_PhaseShiftList.Add(Item);
+							Par.m_PhaseShiftList.Add(Item.Assign());
 					}
 				}
 			}
