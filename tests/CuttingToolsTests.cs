@@ -46,6 +46,15 @@ namespace EVDARIA.Tests
             Assert.Equal(0, Tools.GetResult((int)CuttingToolsResultID.Radius, out dRadius));
             Calculated(0.08, 30).GetResult((int)CuttingToolsResultID.Radius, out dOtherRadius);
             Assert.True(dOtherRadius > dRadius && dRadius > 0.02);
+            // A negative profile scale permutes the axes: the same tool laid out transposed gives the same radius
+            short[] Data = Wedge(0.04, 40), Transposed = new short[Data.Length];
+            for (int i = 0; i < Data.Length; i++)
+                Transposed[i % NX * NY + i / NX] = Data[i];
+            CCuttingTools Permuted = new CCuttingTools();
+            Assert.True(Permuted.Initialize(NY, NX, 0.05, -0.005, 0.0001));
+            Assert.Equal(0, Permuted.Calculate(Transposed, null));
+            Permuted.GetResult((int)CuttingToolsResultID.Radius, out dOtherRadius);
+            Assert.Equal(dRadius, dOtherRadius, 6);
 
             int nValues = Tools.GetNumCutLineValues(0);
             double[] X = new double[nValues], Y = new double[nValues], Z = new double[nValues];

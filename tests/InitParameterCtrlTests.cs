@@ -163,7 +163,17 @@ namespace EVDARIA.Tests
             B.Run(InitParameterAction.LoadInitParameterFromSensor);
             Assert.Equal(nSteps - 1, B.Find<SpinEdit>("SpinEdit_GPIONumBrStep").Value);
             B.Find<SpinEdit>("SpinEdit_GPIOSelBrStep").Value = nSteps - 1;
-            Assert.Equal(1, B.Find<ComboBoxEdit>("ComboBoxEdit_GPIOBrStep_9").SelectedIndex);
+            ComboBoxEdit Pin9 = B.Find<ComboBoxEdit>("ComboBoxEdit_GPIOBrStep_9");
+            Assert.Equal(1, Pin9.SelectedIndex);
+
+            // Leaving out the step shown brings step 0 into the pickers, and an edit there is kept
+            B.Find<SpinEdit>("SpinEdit_GPIONumBrStep").Value = 1;
+            Pin9.SelectedIndex = 2;
+            B.Run(InitParameterAction.SaveInitParameterToSensor);
+            Host C = NewHost(TypeID);
+            C.Run(InitParameterAction.LoadInitParameterFromSensor);
+            Assert.Equal(1, C.Find<SpinEdit>("SpinEdit_GPIONumBrStep").Value);
+            Assert.Equal(2, C.Find<ComboBoxEdit>("ComboBoxEdit_GPIOBrStep_9").SelectedIndex);
         }
 
         [Fact]

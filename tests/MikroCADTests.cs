@@ -69,6 +69,10 @@ namespace EVDARIA.Tests
             Assert.True(SDK.bInitialized);
             Assert.Equal(new[] { CX, CY, 96, 72 }, new[] { SDK.nCamSizeX, SDK.nCamSizeY, SDK.nProjSizeX, SDK.nProjSizeY });
             Assert.Equal(SensorTypeID.AlligatorPylonGigE, SDK.TypeID);
+            // A wrapper dropped unused leaves this session running when it is collected
+            ((Action)(() => new CMikroCAD()))();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             int nLow, nHigh;
             Assert.Equal(0, SDK.SetIntegerParameter(MeasurementParameterID.CameraShutter, 300));
             Assert.Equal(300, Int(SDK, MeasurementParameterID.CameraShutter));

@@ -19,6 +19,13 @@ namespace EVDARIA.Tests
             Par.m_nGrayCodeStart = 3;
             Par.m_PhaseShiftList.Add(new CMeasurementParameterPhaseShiftItem { m_nPhaseShiftNumImg = 4, m_nPhaseShiftStripesWidth = 16 });
             Assert.Equal((int)Result.OK, Prog.SetMeasurementParameter(MeasurementMode.GrayCodePhaseShift, Par));
+            // The program keeps copies of the items, so editing the caller's items changes nothing in it
+            Par.m_PhaseShiftList[1].m_nPhaseShiftStripesWidth = 99;
+            CMeasurementParameterPhaseShift PhaseShift = new CMeasurementParameterPhaseShift();
+            PhaseShift.m_PhaseShiftList.Add(new CMeasurementParameterPhaseShiftItem { m_nPhaseShiftNumImg = 4 });
+            CMeasurementParameter PhaseShiftCopy = PhaseShift.Assign();
+            PhaseShift.m_PhaseShiftList[0].m_nPhaseShiftNumImg = 5;
+            Assert.False(PhaseShiftCopy.IsEqual(PhaseShift));
             Assert.Equal((int)Result.OK, Prog.AddPreFilterParameter(MeasurementPreFilterType.Median, new CFilterData { m_nFilterLengthX = 5 }));
             Prog.dwThesholdPowerSpectrum = 42;
 
@@ -145,6 +152,8 @@ namespace EVDARIA.Tests
             Header.m_dwSensorNo = 1234;
             Header.m_CalibrationMode = CalibrationMode.MultiLevel;
             Header.m_stCustomer = "Customer";
+            // A text set to null is written as empty; the fields after it keep their places
+            Header.m_stRemark = null;
             Header.m_CameraDriverTypeID = CameraDriverTypeID.Vimba;
             Header.m_TimeCreate = new DateTime(2026, 3, 4, 5, 6, 7);
             byte[] byBuffer = new byte[CConfigurationHeader.dwDataSize];

@@ -40,6 +40,10 @@ namespace EVDARIA.Tests
         public void ConfigurationSettingsClampTheScannerTypeAndLanguage()
         {
             CConfigurationCtrlSettings Settings = new CConfigurationCtrlSettings();
+            // Without a stored folder Read gives the default Config folder, as a fresh object has it
+            File.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "ConfiguarationSetup.ini"));
+            Assert.True(Settings.Read());
+            Assert.Equal(new CConfigurationCtrlSettings().m_stConfigDirectoryName, Settings.m_stConfigDirectoryName);
             Settings.m_stScannerNumber = "1001";
             Settings.m_ScannerTypeID = SensorTypeID.AlligatorVimba;
             Assert.True(Settings.Write());
