@@ -1,5 +1,5 @@
 /* Stand-in for the native cutting-tool evaluation library (CuttingToolsSDK.dll) that the C# part 001 imports.
- * Written from the C# callers only (CCuttingToolsImport.cs, CCuttingTools.cs, CCuttingTools.2.cs); it computes by these
+ * Written from the C# callers only (CCuttingToolsImport.cs, CCuttingTools.cs, CuttingToolsDefinitions.cs); it computes by these
  * simple rules, in mm (x = column * scaleX along a profile, y = row * scaleY, z = height * scaleZ):
  *  - a negative scaleY permutes the axes: the transposed image is evaluated, with the scales swapped;
  *  - a point is valid when its height is not -32768 and, if camera data is given, its camera value is > 0;
