@@ -11,7 +11,7 @@ using Xunit;
 namespace EVDARIA.Tests
 {
     /// <summary>
-    /// Job 16: the start-up parameter panels through their host CInitParameterCtrl, put on a form as the example
+    /// The start-up parameter panels through their host CInitParameterCtrl, put on a form as the example
     /// program does, on the native stand-in sensor 1001 whose storage is a fresh folder per test.
     /// </summary>
     [Collection("Native")]

@@ -12,7 +12,7 @@ using Xunit;
 namespace EVDARIA.Tests
 {
     /// <summary>
-    /// Job 15: CMeasProgCtrl put on a form through Create(...) as example/ToolsHost.cs does, its Execute actions
+    /// CMeasProgCtrl put on a form through Create(...) as example/ToolsHost.cs does, its Execute actions
     /// and its dialogs driven from code while they are shown modally, on the stand-in sensor 1001 in a fresh folder.
     /// </summary>
     [Collection("Native")]

@@ -13,7 +13,7 @@ using Xunit;
 namespace EVDARIA.Tests
 {
     /// <summary>
-    /// Jobs 14 and 17 to 21: CConfigurationCtrl on a host form as example/ToolsHost.cs puts it there, on the
+    /// CConfigurationCtrl on a host form as example/ToolsHost.cs puts it there, on the
     /// stand-in sensor 1001 in a fresh folder; the dialogs driven from code while they are shown modally.
     /// </summary>
     [Collection("Native")]
