@@ -467,22 +467,22 @@ namespace EVDARIA.MikroCADTools
                                 // content.
                                 if (MeasProg.MeasurementParameter is CMeasurementParameterGrayCodePhaseShift)
                                 {
-                                    CMeasurementParameterGrayCodePhaseShift pom = MeasProg.MeasurementParameter as CMeasurementParameterGrayCodePhaseShift;
+                                    CMeasurementParameterGrayCodePhaseShift MPar = MeasProg.MeasurementParameter as CMeasurementParameterGrayCodePhaseShift;
                                     // The largest stripe width doubles once per extra plane: start
                                     // 8 with 4 planes gives 8·2·2·2 = 64. With 1 plane, or with 0
                                     // planes, it equals the start. Large plane counts overflow int
                                     // without a check.
-                                    int maxgraycode = pom.m_nGrayCodeStart;
-                                    for (int i = 1; i < pom.m_nGrayCodeNumPlanes; i++)
+                                    int maxgraycode = MPar.m_nGrayCodeStart;
+                                    for (int i = 1; i < MPar.m_nGrayCodeNumPlanes; i++)
                                         maxgraycode = maxgraycode * 2;
-                                    LabelControl_GrayCodeShow.Text = " " + pom.m_nGrayCodeStart.ToString() + " / " + maxgraycode.ToString();
+                                    LabelControl_GrayCodeShow.Text = " " + MPar.m_nGrayCodeStart.ToString() + " / " + maxgraycode.ToString();
                                     ListBoxControl_GrayCodePhaseShift.Items.Clear();
-                                    for (int i = 0; i < pom.m_PhaseShiftList.Count; i++)
+                                    for (int i = 0; i < MPar.m_PhaseShiftList.Count; i++)
                                     {
-                                        if (pom.m_PhaseShiftList[i] != null)
+                                        if (MPar.m_PhaseShiftList[i] != null)
                                         {
-                                            string str = pom.m_PhaseShiftList[i].m_nPhaseShiftStripesWidth.ToString()
-                                                + " / " + pom.m_PhaseShiftList[i].m_nPhaseShiftNumImg.ToString();
+                                            string str = MPar.m_PhaseShiftList[i].m_nPhaseShiftStripesWidth.ToString()
+                                                + " / " + MPar.m_PhaseShiftList[i].m_nPhaseShiftNumImg.ToString();
                                             ListBoxControl_GrayCodePhaseShift.Items.Add(str);
                                         }
                                     }
@@ -503,14 +503,14 @@ namespace EVDARIA.MikroCADTools
                                 ComboBoxEdit_MeasMode.SelectedIndex = 1;
                                 if (MeasProg.MeasurementParameter is CMeasurementParameterPhaseShift)
                                 {
-                                    CMeasurementParameterPhaseShift pom = MeasProg.MeasurementParameter as CMeasurementParameterPhaseShift;
+                                    CMeasurementParameterPhaseShift MPar = MeasProg.MeasurementParameter as CMeasurementParameterPhaseShift;
                                     ListBoxControl_PhaseShift.Items.Clear();
-                                    for (int i = 0; i < pom.m_PhaseShiftList.Count; i++)
+                                    for (int i = 0; i < MPar.m_PhaseShiftList.Count; i++)
                                     {
-                                        if (pom.m_PhaseShiftList[i] != null)
+                                        if (MPar.m_PhaseShiftList[i] != null)
                                         {
-                                            string str = pom.m_PhaseShiftList[i].m_nPhaseShiftStripesWidth.ToString()
-                                                + " / " + pom.m_PhaseShiftList[i].m_nPhaseShiftNumImg.ToString();
+                                            string str = MPar.m_PhaseShiftList[i].m_nPhaseShiftStripesWidth.ToString()
+                                                + " / " + MPar.m_PhaseShiftList[i].m_nPhaseShiftNumImg.ToString();
                                             ListBoxControl_PhaseShift.Items.Add(str);
                                         }
                                     }
