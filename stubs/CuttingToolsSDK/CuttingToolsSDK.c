@@ -448,9 +448,11 @@ int CuttingTool_Calculate(const short *pz, const short *pc, int nx, int ny, doub
     if (nx >= 2 && ny >= 2 && sy < 0) { /* a negative profile scale permutes the axes: the transposed image is evaluated */
         size_t n = (size_t)nx * ny;
         short *tz = malloc(n * sizeof(short)), *tc = pc ? malloc(n * sizeof(short)) : NULL;
-        int r = tz && (tc || !pc) ? 0 : seterr(E_UNKNOWN);
-        FOR(y, r ? 0 : ny) FOR(x, nx) { tz[(size_t)x * ny + y] = pz[(size_t)y * nx + x]; if (tc) tc[(size_t)x * ny + y] = pc[(size_t)y * nx + x]; }
-        if (!r) r = CuttingTool_Calculate(tz, tc, ny, nx, -sy, sx, sz);
+        int r = seterr(E_UNKNOWN);
+        if (tz && (tc || !pc)) {
+            FOR(y, ny) FOR(x, nx) { tz[(size_t)x * ny + y] = pz[(size_t)y * nx + x]; if (tc) tc[(size_t)x * ny + y] = pc[(size_t)y * nx + x]; }
+            r = CuttingTool_Calculate(tz, tc, ny, nx, -sy, sx, sz);
+        }
         free(tz); free(tc);
         return r;
     }
