@@ -393,10 +393,9 @@ namespace EVDARIA.Tests
             SemaphoreSlim Received = new SemaphoreSlim(0);
             string stLast = null;
             int nCount = 0;
-            SDK.Events.m_SensorEvent = (out SensorEvent Event) =>
+            SDK.Events.m_SensorEvent = (SensorEvent Event) =>
             {
-                Event = null;
-                stLast = SDK.Events.nIntegerResult + "|" + SDK.Events.dFloatResult.ToString("F6") + "|" + SDK.Events.stFloatResult;
+                stLast = Event.m_EventType + "|" + SDK.Events.nIntegerResult + "|" + SDK.Events.dFloatResult.ToString("F6") + "|" + SDK.Events.stFloatResult;
                 Interlocked.Increment(ref nCount);
                 Received.Release();
             };
@@ -404,14 +403,14 @@ namespace EVDARIA.Tests
             SDK.Events.StartEvents();
             SDK.ProjectValue(77);
             Assert.True(Received.Wait(2000));
-            Assert.Equal("77|0.000000|", stLast);
+            Assert.Equal("ProjectionEnd|77|0.000000|", stLast);
             SDK.Measure();
             double dMean = SDK.nHeightImageData.Average(n => (double)n) * SDK.dScaleZ;
             Assert.True(Received.Wait(2000));
-            Assert.Equal("0|" + dMean.ToString("F6") + "|", stLast);
+            Assert.Equal("ProjectionEnd|0|" + dMean.ToString("F6") + "|", stLast);
             SDK.ProjectPattern(MeasurementPattern.Circle);
             Assert.True(Received.Wait(2000));
-            Assert.Equal("0|0.000000|Pattern Circle", stLast);
+            Assert.Equal("ProjectionEnd|0|0.000000|Pattern Circle", stLast);
             SDK.Deinitialize();
             Thread.Sleep(150);
             Assert.Equal(3, nCount);

@@ -77,7 +77,7 @@ public class CSensorEvents
     /// <summary>
     /// SensorEvent delegate
     /// </summary>
-    public delegate void SensorEventDelegate(out SensorEvent Event);
+    public delegate void SensorEventDelegate(SensorEvent Event);
 
     /// <summary>
     /// SensorEvent function
@@ -263,7 +263,7 @@ public class CSensorEvents
 
                 // Call delegate
                 if(m_SensorEvent is not null)
-                    m_SensorEvent(out Event);
+                    m_SensorEvent(Event);
             }
         }
         catch { }
